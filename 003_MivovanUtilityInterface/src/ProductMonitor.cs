@@ -1,0 +1,31 @@
+using System.Linq;
+using System.Text;
+
+namespace Mivovan.Utility.Interface
+{
+    /// <summary>
+    /// 产品客户端监视器
+    /// 修改历史：2018-12-20 增加Key验证机制
+    /// </summary>
+    public class ProductMonitor
+    {
+        public static bool PostReport(ProductClientInfo oInfo)
+        {
+            string strProductMonitorUrl = "http://reports.example/ClientHTTP/ReceiveReport";
+            System.Text.StringBuilder sbParam = new System.Text.StringBuilder();
+            sbParam.Append(string.Format("MachineName={0}", oInfo.MachineName));
+            sbParam.Append(string.Format("&OSVersion={0}", oInfo.OSVersion));
+            sbParam.Append(string.Format("&ProductID={0}", oInfo.ProductID));
+            sbParam.Append(string.Format("&ProductName={0}", oInfo.ProductName));
+            sbParam.Append(string.Format("&ProductVersion={0}", oInfo.ProductVersion));
+            sbParam.Append(string.Format("&LicsenceID={0}", oInfo.LicsenceID));
+            sbParam.Append(string.Format("&Key={0}", oInfo.GetKey()));//获得Key
+            string result = Utils.ToSiteByPOST(strProductMonitorUrl, sbParam.ToString());
+            if (result == "success")
+                return true;
+            else
+                return false;
+
+        }
+    }
+}
