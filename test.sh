@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 dotnet build BaoJiaTong.slnx -c Debug
 export MONO_IOMAP=all
 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
-  tests/BaoJiaTong.Tests/bin/Debug/net48/BaoJiaTong.Tests.dll -parallel none
+  tests/BaoJiaTong.Tests/bin/Debug/net48/BaoJiaTong.Tests.dll -parallel none -noshadow
