@@ -80,9 +80,9 @@ namespace Dorvenix.BaoJiaTong.Printing
 
 
             //名称占用大小
-            SizeF nameSize = g.MeasureString(Name, PrintBlock.DefaultFont9);
+            SizeF nameSize = g.MeasureString(Name, DefaultFont9);
             //值占用大小
-            SizeF valueSize = g.MeasureString(Value, PrintBlock.DefaultFont9, (int)(pageBounds.Width - nameSize.Width - 5));
+            SizeF valueSize = g.MeasureString(Value, DefaultFont9, (int)(pageBounds.Width - nameSize.Width - 5));
 
 
             // In Grid style the value starts at the fixed column GridSize, so it wraps within the
@@ -91,7 +91,7 @@ namespace Dorvenix.BaoJiaTong.Printing
             if (Layout == LayoutEnum.Grid)
             {
                 //表格式
-                valueSize = g.MeasureString(Value, PrintBlock.DefaultFont9, (int)(pageBounds.Width - GridSize));
+                valueSize = g.MeasureString(Value, DefaultFont9, (int)(pageBounds.Width - GridSize));
             }
             else if (Layout == LayoutEnum.Tab)
             {
@@ -101,11 +101,11 @@ namespace Dorvenix.BaoJiaTong.Printing
                     // The name is measured with a colon and a tab, so its width extends to the tab
                     // stop. The value is then placed right after that width.
                     format.SetTabStops(100, new float[] { GridSize });
-                    nameSize = g.MeasureString(Name + ":\t ", PrintBlock.DefaultFont9, (int)pageBounds.Width, format);
+                    nameSize = g.MeasureString(Name + ":\t ", DefaultFont9, (int)pageBounds.Width, format);
                 }
                 // The value is measured again because nameSize has changed, and the value's wrap
                 // width depends on it.
-                valueSize = g.MeasureString(Value, PrintBlock.DefaultFont9, (int)(pageBounds.Width - nameSize.Width - 5));
+                valueSize = g.MeasureString(Value, DefaultFont9, (int)(pageBounds.Width - nameSize.Width - 5));
             }
 
 
@@ -116,7 +116,7 @@ namespace Dorvenix.BaoJiaTong.Printing
             }
 
             g.DrawString(Name, DefaultFont9B, Brushes.Black, pageBounds.Left, m_OffsetY);
-            g.DrawString(Value, PrintBlock.DefaultFont9, Brushes.Black, new RectangleF(pageBounds.Left + (Layout == LayoutEnum.Grid ? GridSize : nameSize.Width + 5), m_OffsetY, pageBounds.Width - nameSize.Width - pageBounds.Left, valueSize.Height));
+            g.DrawString(Value, DefaultFont9, Brushes.Black, new RectangleF(pageBounds.Left + (Layout == LayoutEnum.Grid ? GridSize : nameSize.Width + 5), m_OffsetY, pageBounds.Width - nameSize.Width - pageBounds.Left, valueSize.Height));
 
             // Advances by the taller of the name and the value, so a value that wraps onto several
             // lines is not overlapped by the next block.

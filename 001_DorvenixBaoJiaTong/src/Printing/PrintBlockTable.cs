@@ -279,7 +279,7 @@ namespace Dorvenix.BaoJiaTong.Printing
 
         private void DrawCellContent(PrintGridCell oCell, Graphics g, RectangleF rctF)
         {
-            if (oCell.ContentType == CellContentType.Text)
+            if (oCell.ContentType == CellContentType.String)
             {
                 using (Font font = new Font(oCell.Style.FontName, oCell.Style.FontSize, oCell.Style.FontStyle))
                 {

@@ -5,8 +5,6 @@ namespace Dorvenix.BaoJiaTong.QuoteMng {
     
     public delegate void TemplateChanged(object sender, Model.TemplateModel oTemplate);
     
-    public delegate void QuoteItemChanged(object sender, Model.QuoteItem oQuoteItem);
-    
     public delegate void SelectionTemplateChanged(object sender, Model.TemplateModel oTemplate);
     
     public delegate void CustomChanged(object sender, Model.CustomColumnModel oColumn);
