@@ -15,6 +15,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
         public TestTabCtrl():base()
         {
             InitializeComponent();
+            this.ControlAdded += new ControlEventHandler(this.TestTabCtrl_ControlAdded);
             // UserPaint makes the control route its painting through OnPaint.
             this.SetStyle(ControlStyles.UserPaint, true);
             
@@ -60,6 +61,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
             container.Add(this);
 
             InitializeComponent();
+            this.ControlAdded += new ControlEventHandler(this.TestTabCtrl_ControlAdded);
             this.DrawMode = TabDrawMode.OwnerDrawFixed;
         }
 
@@ -195,7 +197,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
                 //底边线
                 g.DrawLine(pen, 0, this.ClientRectangle.Bottom - 1, this.ClientRectangle.Right, this.ClientRectangle.Bottom - 1);
                 //右边线
-                g.DrawLine(pen, this.ClientRectangle.Right, this.ClientRectangle.Bottom, this.ClientRectangle.Right, this.ClientRectangle.Bottom);
+                g.DrawLine(pen, this.ClientRectangle.Right - 1, this.ItemSize.Height, this.ClientRectangle.Right - 1, this.ClientRectangle.Bottom);
             }
             finally
             { 
@@ -371,7 +373,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            if (m_bDown && m_HoverIndex != -1)
+            if (m_bDown)
             {
                 m_bDown = false;
             }
