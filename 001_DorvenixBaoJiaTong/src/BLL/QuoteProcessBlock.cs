@@ -105,6 +105,7 @@ namespace Dorvenix.BaoJiaTong.BLL
                         row.AddCell(headImage);
                     }
                     
+                    row.RowIndex = this.Rows.Count;
                     this.Rows.Add(row);
 
                     row = new PrintGridRow();
@@ -123,6 +124,7 @@ namespace Dorvenix.BaoJiaTong.BLL
                             row.AddCell(0, cellStyle, "");
                             row.AddCell(1, cellStyle, "");
 
+                            row.RowIndex = this.Rows.Count;
                             this.Rows.Add(row);
                             row = new PrintGridRow();
                         }
@@ -136,6 +138,7 @@ namespace Dorvenix.BaoJiaTong.BLL
                     PrintCellStyle remarkStyle = new PrintCellStyle();
                     // The remark goes in column 2 of the total row, under the picture's span.
                     row.AddCell(2, remarkStyle, "备注: "+this.m_Quote.QRemark);
+                    row.RowIndex = this.Rows.Count;
                     this.Rows.Add(row);
                 }
                 j++;
