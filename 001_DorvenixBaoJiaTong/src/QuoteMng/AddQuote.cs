@@ -1308,6 +1308,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			{
 				this.tsbCopyOrder.Enabled = true;
 				this.tsbPrint.Enabled = false;
+				this.lblTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
 			}
 			this.txtQName.Focus();
 		}
@@ -1661,7 +1662,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			if (this.txtQNumber.Text.Trim().Length == 0)
 			{
 				MessageBoxHelper.ShowSaveTips("请输入数量");
-				this.txtQName.Focus();
+				this.txtQNumber.Focus();
 				return false;
 			}
 			if (!UtilityFun.IsInt(this.txtQNumber.Text))
@@ -2051,7 +2052,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				}
 				if (this.isCopy)
 				{
-					MessageBox.Show("请先保存报价信息后才能添加图片信息", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show("请先保存报价信息后才能添加备忘信息", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;
 				}
 				this.remarkCtrl1.ObjectType = 10000;
