@@ -46,10 +46,10 @@ namespace System.Data.OleDb
             {
                 try
                 {
-                    foreach (string statement in File.ReadAllText(script).Split(';'))
+                    // Lines starting with -- are comments; the statements end with ';'.
+                    string[] lines = Array.FindAll(File.ReadAllLines(script), line => !line.TrimStart().StartsWith("--"));
+                    foreach (string sql in string.Join("\n", lines).Split(';'))
                     {
-                        // Lines starting with -- are comments.
-                        string sql = string.Join("\n", Array.FindAll(statement.Split('\n'), line => !line.TrimStart().StartsWith("--")));
                         if (sql.Trim().Length > 0)
                         {
                             new OleDbCommand(sql, this).ExecuteNonQuery();
