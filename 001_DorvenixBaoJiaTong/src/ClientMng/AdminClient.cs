@@ -15,6 +15,8 @@ namespace Dorvenix.BaoJiaTong.ClientMng
         public AdminClient()
         {
             InitializeComponent();
+            // Mono lays out a ToolStripTextBox at the width of its text (0 when empty)
+            txtKeyword.TextBox.MinimumSize = new System.Drawing.Size(150, 0);
         }
 
         private void AdminClient_Load(object sender, EventArgs e)
