@@ -59,7 +59,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "TipsForm";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TipsForm";
             this.TopMost = true;
             this.Shown += new System.EventHandler(this.TipsForm_Shown);

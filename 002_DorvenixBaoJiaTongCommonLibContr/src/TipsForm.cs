@@ -6,7 +6,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib
 {
     /// <summary>
     /// 操作成功等小提示框：显示 nSeconds 秒后自动关闭，点击也可提前关闭。
-    /// x、y 为 0 时居中显示（有所有者时居中于所有者，否则居中于屏幕）。
+    /// x、y 为 0 时在屏幕中央显示，否则显示在 (x, y)。
     /// </summary>
     public partial class TipsForm : Form
     {
