@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using Dorvenix.BaoJiaTong.BaoJiaTongService;
+using Dorvenix.Updater;
+using Mivovan.Utility.Interface;
+using Stubs;
+using Xunit;
+
+namespace BaoJiaTong.Tests
+{
+    /// <summary>
+    /// Update check, login and usage report against the stand-in server on 127.0.0.1. As with the
+    /// program's http_proxy setting, the fixed hosts (quoteserver.example, reports.example) reach it
+    /// through the default web proxy.
+    /// To add once MainForm compiles: its CheckNewVersion/UpdateAndLogin against this server
+    /// (no window for an equal version; the login with the quote count, then an accepted report).
+    /// </summary>
+    public class UpdaterTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "upgrade-" + Guid.NewGuid().ToString("N"));
+        readonly QuoteServer server;
+        readonly IWebProxy proxy = WebRequest.DefaultWebProxy;
+
+        public UpdaterTests()
+        {
+            Directory.CreateDirectory(folder);
+            server = new QuoteServer(0, folder);
+            server.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", server.Port);
+        }
+
+        public void Dispose()
+        {
+            WebRequest.DefaultWebProxy = proxy;
+            server.Stop();
+            Directory.Delete(folder, true);
+        }
+
+        [Theory]
+        [InlineData("1.0.1.0", "1.0.0.0", true)]
+        [InlineData("1.0.0.0", "1.0.0.0", false)]
+        [InlineData("1.0.10.0", "1.0.9.0", true)]
+        [InlineData("1.0.9.0", "1.0.10.0", false)]
+        public void CheckNewVersion_IsTrueOnlyForAHigherServerVersion(string web, string local, bool expected)
+        {
+            File.WriteAllText(Path.Combine(folder, "version.xml"),
+                "<ProductVersion><Version>" + web + "</Version><PakFileName>pakage.zip</PakFileName></ProductVersion>");
+            string url = "http://quoteserver.example:80/upgrade/version.xml";
+            ProductVersion localVersion, webServerVersion;
+
+            bool newer = new VersionChecker(url, new ProductVersion { Url = url, Version = local })
+                .CheckNewVersion(out localVersion, out webServerVersion);
+
+            Assert.Equal(expected, newer);
+            Assert.Equal(web, webServerVersion.Version);
+            Assert.Equal("pakage.zip", webServerVersion.PakFileName);
+            Assert.Equal(url, webServerVersion.Url);
+        }
+
+        [Fact]
+        public void LoginByCpuNew_ReachesTheServiceOfTheConfiguredEndpoint()
+        {
+            var service = new BaoJiaTongServiceClient();
+            service.LoginByCpuNew("unknow", "pc1", "", "6", "1", "unknown", true, "1.0.0.0", 12);
+
+            Assert.Contains("  LoginByCpuNew cpu=unknow name=pc1 servicePack= versionMajor=6 versionMinor=1 oSVersion=unknown is64=true softVersion=1.0.0.0 count=12", server.Log);
+        }
+
+        [Fact]
+        public void PostReport_IsTrueWhenTheServerAcceptsIt_FalseWhenItRefusesIt()
+        {
+            var info = new ProductClientInfo { MachineName = "PC", OSVersion = "Windows 7", ProductID = "P1", ProductName = "服装报价通单机版", ProductVersion = "1.0.0.0", LicsenceID = "L1" };
+            Assert.True(ProductMonitor.PostReport(info));
+
+            // The values go unencoded: a '+' reads as a space on the server, so the key no longer matches.
+            info.ProductVersion = "1.0+beta";
+            Assert.False(ProductMonitor.PostReport(info));
+            Assert.Equal(new[] { "success", "fail" }, server.Log.Where(l => l.StartsWith("  report")).Select(l => l.Split(' ').Last()));
+        }
+
+        [Fact]
+        public void GetKey_IsTheLowerCaseHexMd5OfAllFieldsInOrder()
+        {
+            var info = new ProductClientInfo { MachineName = "PC", OSVersion = "Windows 7", ProductID = "P1", ProductName = "服装报价通单机版", ProductVersion = "1.0.0.0", LicsenceID = "L1" };
+            Assert.Equal("8e1d0bdcf922afb4073c8added451208", info.GetKey());
+        }
+    }
+}
