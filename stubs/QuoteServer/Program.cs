@@ -64,7 +64,7 @@ namespace Stubs
                         });
                     }
                 }
-                catch (SocketException)
+                catch (Exception)
                 {
                     // stopped
                 }
