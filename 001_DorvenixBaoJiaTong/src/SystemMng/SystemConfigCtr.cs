@@ -141,23 +141,36 @@ namespace Dorvenix.BaoJiaTong.SystemMng
 
         private void btnCompany_Click(object sender, EventArgs e)
         {
-            CompanySetForm form = new CompanySetForm("config");
-            form.ShowDialog();
+            using (CompanySetForm form = new CompanySetForm("config"))
+            {
+                form.ShowDialog();
+            }
         }
 
         private void btnFabricTemplate_Click(object sender, EventArgs e)
         {
-            new QuoteItemTemplateAdmin(QuoteItemType.面料类).ShowDialog();
+            ShowTemplates(QuoteItemType.面料类);
         }
 
         private void btnAccessoryTemplate_Click(object sender, EventArgs e)
         {
-            new QuoteItemTemplateAdmin(QuoteItemType.辅料类).ShowDialog();
+            ShowTemplates(QuoteItemType.辅料类);
         }
 
         private void btnProcessTemplate_Click(object sender, EventArgs e)
         {
-            new QuoteItemTemplateAdmin(QuoteItemType.加工类).ShowDialog();
+            ShowTemplates(QuoteItemType.加工类);
+        }
+
+        /// <summary>
+        /// 模板管理窗口；详情窗口由它非模态打开
+        /// </summary>
+        private void ShowTemplates(QuoteItemType type)
+        {
+            using (QuoteItemTemplateAdmin form = new QuoteItemTemplateAdmin(type))
+            {
+                form.ShowDialog();
+            }
         }
     }
 }
