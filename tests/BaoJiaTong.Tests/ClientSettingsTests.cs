@@ -76,6 +76,8 @@ namespace BaoJiaTong.Tests
                 FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 messages.Add(text == null ? box.Text : (string)text.GetValue(box));
                 Controls(box).OfType<Button>().First(b => b.Text == button).PerformClick();
+                // Mono never disposes a message box; finalized at exit, it lays out its disposed owner
+                box.BeginInvoke((Action)box.Dispose);
             };
         }
 
@@ -137,9 +139,12 @@ namespace BaoJiaTong.Tests
             };
         }
 
+        // The user clicks the row's first cell.
         private static void Select(DataGridView grid, int row)
         {
             grid.CurrentCell = grid.Rows[row].Cells[0];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
         }
 
         [Fact]
