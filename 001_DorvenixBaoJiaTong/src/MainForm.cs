@@ -630,6 +630,11 @@ namespace Dorvenix.BaoJiaTong
         private void tsmiRestore_Click(object sender, EventArgs e)
         {
             Show();
+            if (WindowState == FormWindowState.Minimized)
+            {
+                WindowState = FormWindowState.Maximized;
+                Activate();
+            }
         }
 
         private void tsmiExit_Click(object sender, EventArgs e)

@@ -86,11 +86,8 @@ namespace Dorvenix.BaoJiaTong.SystemMng
                 if (control is CheckBox)
                 {
                     CheckBox chk = control as CheckBox;
-                    if (!chk.Checked)
-                    {
-                        bgv.Columns[Convert.ToInt32(control.Tag)].Visible = false;
-                    }
-                    else
+                    bgv.Columns[Convert.ToInt32(control.Tag)].Visible = chk.Checked;
+                    if (chk.Checked)
                     {
                         checkedCount++;
                     }
@@ -129,8 +126,8 @@ namespace Dorvenix.BaoJiaTong.SystemMng
         /// </summary>
         public void StartExport()
         {
-            // This runs on the worker thread. The form closes whether the export succeeds or
-            // fails.
+            // This runs on the worker thread, so closing and the message go through Invoke. The
+            // form closes whether the export succeeds or fails.
             try
             {
                 ExportToExcelHelper helper = new ExportToExcelHelper();
@@ -138,13 +135,13 @@ namespace Dorvenix.BaoJiaTong.SystemMng
                 helper.onProgress += new ExportToExcelHelper.eProgress(onLoadProgress);
                 helper.ExportExcel(bgv, title);
 
-                this.Close();
+                this.Invoke((Action)Close);
 
             }
             catch (Exception ex)
             {
-                MessageBox.Show("抱歉，导出失败！\n\n请确认您的计算是否已成功安装微软的office，谢谢！\n\n微软仅支持 正版、完整版的微软office！\n\n若您的不是，微软将不允许导出！", "导出提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.Close();
+                this.Invoke((Action)(() => MessageBox.Show("抱歉，导出失败！\n\n请确认您的计算是否已成功安装微软的office，谢谢！\n\n微软仅支持 正版、完整版的微软office！\n\n若您的不是，微软将不允许导出！", "导出提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation)));
+                this.Invoke((Action)Close);
             }
         }
 
