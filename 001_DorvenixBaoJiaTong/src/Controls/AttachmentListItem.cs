@@ -296,7 +296,8 @@ namespace Dorvenix.BaoJiaTong.Controls
                         System.IO.File.Copy(oFile.LocalFile.FullName, str, true);
                         // The preview sits next to the copy under the same name with a thum_
                         // prefix, at 100 by 100.
-                        ImageHelper.GenHighQulityThumbnail(str, Application.StartupPath + str4 + @"\thum_" + str2, 100, 100);
+                        if (oFile.FilType == eFileType.Image)
+                            ImageHelper.GenHighQulityThumbnail(str, Application.StartupPath + str4 + @"\thum_" + str2, 100, 100);
                     }
                     ImgModel model2 = new ImgModel();
                     model2.IMd5 = fileMd;
@@ -317,6 +318,7 @@ namespace Dorvenix.BaoJiaTong.Controls
                 {
                     model.IModelId = qid;
                     ImgDAL.AddImg(model);
+                    model.IID = ImgDAL.GetMaxID();
                 }
                 // Each status change raises OnStatusChanged. Uploading is held for 1000 ms before
                 // switching to UploadComplete.
