@@ -100,6 +100,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             // 
             // txtName
             // 
+            this.txtName.AutoSize = false;
             this.txtName.MaxLength = 255;
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(100, 30);
