@@ -369,7 +369,6 @@ namespace Dorvenix.BaoJiaTong
             // 
             // txtKeyword
             // 
-            this.txtKeyword.AutoSize = false;
             this.txtKeyword.Name = "txtKeyword";
             this.txtKeyword.Size = new System.Drawing.Size(100, 30);
             // 

@@ -31,8 +31,6 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             this.bgvSource = new Dorvenix.BaoJiaTong.CommonLib.Controls.BaseGridView();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
-            this.txtName = new System.Windows.Forms.ToolStripTextBox();
             this.tsbAdd = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbUpdate = new System.Windows.Forms.ToolStripButton();
@@ -40,6 +38,8 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbUp = new System.Windows.Forms.ToolStripButton();
             this.tsbDown = new System.Windows.Forms.ToolStripButton();
+            this.lblName = new System.Windows.Forms.Label();
+            this.txtName = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.bgvSource)).BeginInit();
             this.toolStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -52,16 +52,18 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             this.bgvSource.ColumnHeadersHeight = 30;
             this.bgvSource.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Column1});
-            this.bgvSource.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.bgvSource.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
             this.bgvSource.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
-            this.bgvSource.Location = new System.Drawing.Point(0, 30);
+            this.bgvSource.Location = new System.Drawing.Point(0, 66);
             this.bgvSource.MultiSelect = false;
             this.bgvSource.Name = "bgvSource";
             this.bgvSource.ReadOnly = true;
             this.bgvSource.RowHeadersVisible = false;
             this.bgvSource.RowTemplate.Height = 23;
             this.bgvSource.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.bgvSource.Size = new System.Drawing.Size(460, 271);
+            this.bgvSource.Size = new System.Drawing.Size(460, 235);
             this.bgvSource.TabIndex = 12;
             this.bgvSource.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.bgvSource_CellClick);
             // 
@@ -77,8 +79,6 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             this.toolStrip1.AutoSize = false;
             this.toolStrip1.BackgroundImage = global::Dorvenix.BaoJiaTong.Properties.Resources.right_title_bg2;
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripLabel1,
-            this.txtName,
             this.tsbAdd,
             this.toolStripSeparator1,
             this.tsbUpdate,
@@ -91,19 +91,6 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             this.toolStrip1.Size = new System.Drawing.Size(460, 30);
             this.toolStrip1.TabIndex = 11;
             this.toolStrip1.Text = "toolStrip1";
-            // 
-            // toolStripLabel1
-            // 
-            this.toolStripLabel1.Name = "toolStripLabel1";
-            this.toolStripLabel1.Size = new System.Drawing.Size(35, 27);
-            this.toolStripLabel1.Text = "列名:";
-            // 
-            // txtName
-            // 
-            this.txtName.AutoSize = false;
-            this.txtName.MaxLength = 255;
-            this.txtName.Name = "txtName";
-            this.txtName.Size = new System.Drawing.Size(100, 30);
             // 
             // tsbAdd
             // 
@@ -164,11 +151,30 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             this.tsbDown.Text = "下移";
             this.tsbDown.Click += new System.EventHandler(this.tsbDown_Click);
             // 
+            // lblName
+            // 
+            this.lblName.AutoSize = true;
+            this.lblName.Location = new System.Drawing.Point(5, 42);
+            this.lblName.Name = "lblName";
+            this.lblName.Size = new System.Drawing.Size(41, 12);
+            this.lblName.TabIndex = 14;
+            this.lblName.Text = "列名：";
+            // 
+            // txtName
+            // 
+            this.txtName.Location = new System.Drawing.Point(52, 38);
+            this.txtName.MaxLength = 255;
+            this.txtName.Name = "txtName";
+            this.txtName.Size = new System.Drawing.Size(244, 21);
+            this.txtName.TabIndex = 13;
+            // 
             // QuoteCustomColumnMng
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(460, 301);
+            this.Controls.Add(this.txtName);
+            this.Controls.Add(this.lblName);
             this.Controls.Add(this.bgvSource);
             this.Controls.Add(this.toolStrip1);
             this.KeyPreview = true;
@@ -184,6 +190,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
@@ -192,8 +199,6 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
         private CommonLib.Controls.BaseGridView bgvSource;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripLabel toolStripLabel1;
-        private System.Windows.Forms.ToolStripTextBox txtName;
         private System.Windows.Forms.ToolStripButton tsbAdd;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton tsbUpdate;
@@ -201,5 +206,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripButton tsbUp;
         private System.Windows.Forms.ToolStripButton tsbDown;
+        private System.Windows.Forms.Label lblName;
+        private System.Windows.Forms.TextBox txtName;
     }
 }
