@@ -82,6 +82,12 @@ namespace BaoJiaTong.Tests
             finally
             {
                 timer.Dispose();
+                // Mono disposes a window left to the finalizer by laying out its owner, whose fonts
+                // may be gone by then; disposing them here keeps the finalizer out of it.
+                foreach (Form f in seen)
+                {
+                    f.Dispose();
+                }
             }
             return texts;
         }
