@@ -239,7 +239,9 @@ namespace Dorvenix.BaoJiaTong.Controls
                     // The preview is copied into a new Bitmap and the source image is disposed.
                     // Image.FromFile keeps its file locked while the image lives, and Delete must
                     // be able to remove the file.
-                    this._SourceImage = Image.FromFile(this._Upload.ThumImgUrl);
+                    // System.Drawing hands the path to native code, which Mono's mapping of
+                    // backslashes does not reach, so they are turned into the platform's separator.
+                    this._SourceImage = Image.FromFile(this._Upload.ThumImgUrl.Replace('\\', Path.DirectorySeparatorChar));
                     this._Image = new Bitmap(this._SourceImage);
                     this._SourceImage.Dispose();
                 }
@@ -297,7 +299,7 @@ namespace Dorvenix.BaoJiaTong.Controls
                         // The preview sits next to the copy under the same name with a thum_
                         // prefix, at 100 by 100.
                         if (oFile.FilType == eFileType.Image)
-                            ImageHelper.GenHighQulityThumbnail(str, Application.StartupPath + str4 + @"\thum_" + str2, 100, 100);
+                            ImageHelper.GenHighQulityThumbnail(str.Replace('\\', Path.DirectorySeparatorChar), (Application.StartupPath + str4 + @"\thum_" + str2).Replace('\\', Path.DirectorySeparatorChar), 100, 100);
                     }
                     ImgModel model2 = new ImgModel();
                     model2.IMd5 = fileMd;
