@@ -25,7 +25,7 @@ namespace Dorvenix.BaoJiaTong.Controls
         /// </summary>
         protected eFileType ParseFileType()
         {
-            switch ((FilExt ?? string.Empty).ToLower())
+            switch (FilExt.ToLower())
             {
                 case "jpg":
                 case "jpeg":
