@@ -67,9 +67,9 @@ namespace Dorvenix.BaoJiaTong.ClientMng
             // 
             // lbClient
             // 
+            this.lbClient.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.lbClient.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lbClient.FormattingEnabled = true;
-            this.lbClient.ItemHeight = 12;
             this.lbClient.Location = new System.Drawing.Point(0, 30);
             this.lbClient.Name = "lbClient";
             this.lbClient.Size = new System.Drawing.Size(400, 220);

@@ -42,6 +42,8 @@ namespace Dorvenix.BaoJiaTong.ClientMng
                 host.Margin = Padding.Empty;
                 host.Padding = Padding.Empty;
                 popup = new ToolStripDropDown();
+                // The form's font, so the control is not scaled to the drop-down's own font.
+                popup.Font = this.Font;
                 popup.Padding = Padding.Empty;
                 popup.Items.Add(host);
                 if (owner != null)
@@ -50,6 +52,8 @@ namespace Dorvenix.BaoJiaTong.ClientMng
                 }
             }
             host.Size = this.Size;
+            // At the drop-down's origin, not where the form's designer placed it.
+            this.Location = Point.Empty;
             this.Visible = true;
             txtKeyword.Text = "";
             GetData();
