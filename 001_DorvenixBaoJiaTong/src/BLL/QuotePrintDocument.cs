@@ -245,8 +245,9 @@ namespace Dorvenix.BaoJiaTong.BLL
                 // shows the same page that goes into the PDF.
                 e.Graphics.DrawImage(bmp, 0, 0, bmp.Width / 1.2F, bmp.Height / 1.2F);
 
+                // PNG keeps the bitmap's transparency, so any part left unpainted stays white.
                 System.IO.MemoryStream bmpStream = new System.IO.MemoryStream();
-                bmp.Save(bmpStream, System.Drawing.Imaging.ImageFormat.Bmp);
+                bmp.Save(bmpStream, System.Drawing.Imaging.ImageFormat.Png);
                 iTextSharp.text.Image itextimage = iTextSharp.text.Image.GetInstance(bmpStream.ToArray());
 
                 // Scales the image to fit within 650 by 830 points while keeping its aspect ratio.

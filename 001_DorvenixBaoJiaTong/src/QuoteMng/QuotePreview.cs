@@ -212,6 +212,9 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             {
                 // Copy the printer chosen in the dialog onto the document before printing.
                 this.m_Document.PrinterSettings = printDlg.PrinterSettings;
+                // The preview may leave its own controller on the document (Mono's does), which
+                // would print to the screen again.
+                this.m_Document.PrintController = new System.Drawing.Printing.StandardPrintController();
                 this.m_Document.Print();
             }
         }
