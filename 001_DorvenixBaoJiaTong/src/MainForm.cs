@@ -31,6 +31,8 @@ namespace Dorvenix.BaoJiaTong
         public MainForm()
         {
             InitializeComponent();
+            // Mono lays out an empty ToolStripTextBox at width 0: keep the designed width.
+            txtKeyword.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
         }
 
         private void MainForm_Load(object sender, EventArgs e)

@@ -16,9 +16,10 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
 
         public ImageButton()
         {
-            // The header buttons sit on the painted header of the main window with BackColor = Transparent.
+            // The header buttons sit on the painted header of the main window with BackColor = Transparent
+            // (no double buffer: Mono then paints nothing of a transparent control).
             this.SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint
-                | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
+                | ControlStyles.ResizeRedraw, true);
             this.Cursor = Cursors.Hand;
         }
 
