@@ -31,6 +31,8 @@ namespace Dorvenix.BaoJiaTong
         public MainForm()
         {
             InitializeComponent();
+            // Mono lays out an empty ToolStripTextBox at width 0: keep the designed width.
+            txtKeyword.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
         }
 
         private void MainForm_Load(object sender, EventArgs e)
@@ -630,6 +632,11 @@ namespace Dorvenix.BaoJiaTong
         private void tsmiRestore_Click(object sender, EventArgs e)
         {
             Show();
+            if (WindowState == FormWindowState.Minimized)
+            {
+                WindowState = FormWindowState.Maximized;
+                Activate();
+            }
         }
 
         private void tsmiExit_Click(object sender, EventArgs e)
