@@ -126,11 +126,13 @@ namespace Dorvenix.BaoJiaTong.Controls
             this.Controls.Add(this.lblRName);
             this.Controls.Add(this.toolStrip1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "RemarkAdd";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "新增备注";
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RemarkAdd_KeyDown);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.ResumeLayout(false);

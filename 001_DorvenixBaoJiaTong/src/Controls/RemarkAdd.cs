@@ -76,5 +76,16 @@ namespace Dorvenix.BaoJiaTong.Controls
             }
             this.Close();
         }
+
+        /// <summary>
+        /// 按esc退出
+        /// </summary>
+        private void RemarkAdd_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                this.Close();
+            }
+        }
     }
 }
