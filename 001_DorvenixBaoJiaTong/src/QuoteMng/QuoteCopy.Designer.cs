@@ -167,7 +167,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             this.MinimizeBox = false;
             this.Name = "QuoteCopy";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "复制报价单";
             this.Load += new System.EventHandler(this.QuoteCopy_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.QuoteCopy_KeyDown);

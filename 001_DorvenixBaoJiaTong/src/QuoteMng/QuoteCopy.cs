@@ -25,6 +25,8 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
         public QuoteCopy()
         {
             InitializeComponent();
+            // Mono lays out a ToolStripTextBox at the width of its text (0 when empty)
+            txtKeyword.TextBox.MinimumSize = new System.Drawing.Size(150, 0);
             quoteInfo = null;
         }
 
