@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Dorvenix.BaoJiaTong.CommonLib.Controls
@@ -13,12 +16,13 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
         /// before it stores an edited value, opens an edit (EditOnEnter) when its window is
         /// created, which turns the new-row placeholder into an empty row, and keeps a cell's
         /// edit open while rows are cleared and refilled, so that committing it later writes the
-        /// editor's stale text over the new value.
+        /// editor's stale text over the new value. Its combo box cells open no working editor.
         /// </summary>
         private static readonly bool isMono = Type.GetType("Mono.Runtime") != null;
 
         private bool userMove;
         private bool validatingRow;
+        private ContextMenuStrip comboList;
 
         public BaseGridView()
         {
@@ -39,12 +43,69 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
         }
 
         /// <summary>
+        /// The value a combo box item gives for member (the item itself when there is no such member).
+        /// </summary>
+        private static object ItemMember(object item, string member)
+        {
+            PropertyDescriptor property = string.IsNullOrEmpty(member) ? null : TypeDescriptor.GetProperties(item).Find(member, true);
+            return property == null ? item : property.GetValue(item);
+        }
+
+        /// <summary>
+        /// On Mono, a combo box cell that can be edited shows its items (DisplayMember texts) in a
+        /// list under the cell; the item chosen sets the cell's value (per ValueMember, else
+        /// DisplayMember), in the new-row placeholder in a row added for it.
+        /// </summary>
+        private bool ShowComboList(DataGridViewCell current)
+        {
+            DataGridViewComboBoxCell cell = current as DataGridViewComboBoxCell;
+            if (!isMono || cell == null || cell.RowIndex < 0 || cell.ReadOnly)
+            {
+                return false;
+            }
+            if (this.comboList == null)
+            {
+                this.comboList = new ContextMenuStrip();
+                this.comboList.ItemClicked += delegate(object sender, ToolStripItemClickedEventArgs e)
+                {
+                    DataGridViewCell target = (DataGridViewCell)this.comboList.Tag;
+                    if (target.DataGridView == this && target.RowIndex == this.NewRowIndex)
+                    {
+                        target = this.Rows[this.Rows.Add()].Cells[target.ColumnIndex];
+                        this.CurrentCell = target;
+                    }
+                    if (target.DataGridView == this)
+                    {
+                        target.Value = e.ClickedItem.Tag;
+                    }
+                };
+            }
+            this.comboList.Items.Clear();
+            this.comboList.Tag = cell;
+            // Mono gives the rows it adds for the user none of the column's items.
+            DataGridViewComboBoxColumn column = (DataGridViewComboBoxColumn)cell.OwningColumn;
+            bool own = cell.DataSource != null || cell.Items.Count > 0;
+            object dataSource = own ? cell.DataSource : column.DataSource;
+            string displayMember = own ? cell.DisplayMember : column.DisplayMember;
+            string valueMember = own ? cell.ValueMember : column.ValueMember;
+            foreach (object item in dataSource == null ? (own ? cell.Items : column.Items) : (IEnumerable)ListBindingHelper.GetList(dataSource))
+            {
+                this.comboList.Items.Add(Convert.ToString(ItemMember(item, displayMember))).Tag = ItemMember(item, string.IsNullOrEmpty(valueMember) ? displayMember : valueMember);
+            }
+            Rectangle bounds = this.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+            this.comboList.MinimumSize = new Size(bounds.Width, 0);
+            this.comboList.Show(this, bounds.Left, bounds.Bottom);
+            return true;
+        }
+
+        /// <summary>
         /// On Mono, no edit opens by itself (not by mouse or keyboard) in the new-row placeholder
-        /// of a grid that does not have the focus.
+        /// of a grid that does not have the focus, and none in a combo box cell (ShowComboList
+        /// stands in for its editor).
         /// </summary>
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
-            if (isMono && !this.ContainsFocus && !this.userMove && e.RowIndex == this.NewRowIndex)
+            if (isMono && ((!this.ContainsFocus && !this.userMove && e.RowIndex == this.NewRowIndex) || this.CurrentCell is DataGridViewComboBoxCell))
             {
                 e.Cancel = true;
             }
@@ -91,6 +152,15 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
             }
         }
 
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellClick(e);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                this.ShowComboList(this.Rows[e.RowIndex].Cells[e.ColumnIndex]);
+            }
+        }
+
         protected override void OnLeave(EventArgs e)
         {
             if (isMono)
@@ -115,6 +185,10 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
 
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
+            if ((e.KeyCode == Keys.F2 || e.KeyCode == Keys.F4 || e.KeyData == (Keys.Alt | Keys.Down)) && this.ShowComboList(this.CurrentCell))
+            {
+                return true;
+            }
             this.userMove = true;
             try
             {
