@@ -1,7 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using Dorvenix.BaoJiaTong;
+using Dorvenix.BaoJiaTong.DAL;
+using Dorvenix.BaoJiaTong.Model;
 using Dorvenix.BaoJiaTong.BaoJiaTongService;
 using Dorvenix.Updater;
 using Mivovan.Utility.Interface;
@@ -14,8 +20,6 @@ namespace BaoJiaTong.Tests
     /// Update check, login and usage report against the stand-in server on 127.0.0.1. As with the
     /// program's http_proxy setting, the fixed hosts (quoteserver.example, reports.example) reach it
     /// through the default web proxy.
-    /// To add once MainForm compiles: its CheckNewVersion/UpdateAndLogin against this server
-    /// (no window for an equal version; the login with the quote count, then an accepted report).
     /// </summary>
     public class UpdaterTests : IDisposable
     {
@@ -57,6 +61,43 @@ namespace BaoJiaTong.Tests
             Assert.Equal(web, webServerVersion.Version);
             Assert.Equal("pakage.zip", webServerVersion.PakFileName);
             Assert.Equal(url, webServerVersion.Url);
+        }
+
+        [Fact]
+        public void MainFormsCheck_EqualVersionOpensNoWindow_LoginWithTheQuoteCountThenAnAcceptedReport()
+        {
+            File.WriteAllText(Path.Combine(folder, "version.xml"),
+                "<ProductVersion><Version>" + Application.ProductVersion + "</Version><PakFileName>pakage.zip</PakFileName></ProductVersion>");
+            TestDatabase.Create();
+            QuoteDA.AddQuote(new QuoteModel { QName = "衬衫", QCID = 1, QCName = "客户", QTime = DateTime.Now, QPTime = "" });
+            QuoteDA.AddQuote(new QuoteModel { QName = "夹克", QCID = 1, QCName = "客户", QTime = DateTime.Now, QPTime = "" });
+            // An upgrade window that opens anyway is closed by the timer and recorded.
+            var opened = new List<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.OfType<UpgradeForm>().ToList())
+                {
+                    opened.Add(f);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            using (var form = new MainForm())
+            {
+                // UpdateAndLogin: what MainForm_Load's background thread runs.
+                typeof(MainForm).GetMethod("UpdateAndLogin", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            }
+            timer.Dispose();
+
+            Assert.Empty(opened);
+            var log = server.Log.ToList();
+            Assert.Equal(1, log.Count(l => l.StartsWith("GET http://quoteserver.example/upgrade/version.xml")));
+            int login = log.FindIndex(l => l.StartsWith("  LoginByCpuNew "));
+            int report = log.FindIndex(l => l.StartsWith("  report "));
+            Assert.EndsWith(" count=2", log[login]);
+            Assert.True(report > login);
+            Assert.EndsWith(" -> success", log[report]);
         }
 
         [Fact]
