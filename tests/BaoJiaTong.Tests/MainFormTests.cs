@@ -14,6 +14,7 @@ using Dorvenix.BaoJiaTong.Model;
 using Dorvenix.BaoJiaTong.QuoteMng;
 using Dorvenix.BaoJiaTong.SystemMng;
 using Xunit;
+using static BaoJiaTong.Tests.TestForms;
 
 namespace BaoJiaTong.Tests
 {
@@ -35,61 +36,9 @@ namespace BaoJiaTong.Tests
             }
         }
 
-        static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, Private).GetValue(owner);
-        }
-
         static void Call(object owner, string handler, EventArgs e = null)
         {
             owner.GetType().GetMethod(handler, Private).Invoke(owner, new object[] { null, e ?? EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Runs action while a timer answers each message box (its text is returned) and hands
-        /// each other modal window once to onDialog.
-        /// </summary>
-        static List<string> WithDialogs(Action action, DialogResult answer = DialogResult.Yes, Action<Form> onDialog = null)
-        {
-            var texts = new List<string>();
-            var seen = new HashSet<Form>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in new ArrayList(Application.OpenForms))
-                {
-                    if (!f.Modal || !seen.Add(f))
-                    {
-                        continue;
-                    }
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        texts.Add((string)f.GetType().GetField("msgbox_text", Private).GetValue(f));
-                        f.DialogResult = answer;
-                    }
-                    else if (onDialog != null)
-                    {
-                        Form dialog = f;
-                        dialog.BeginInvoke((Action)(() => onDialog(dialog)));
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-                // Mono disposes a window left to the finalizer by laying out its owner, whose fonts
-                // may be gone by then; disposing them here keeps the finalizer out of it.
-                foreach (Form f in seen)
-                {
-                    f.Dispose();
-                }
-            }
-            return texts;
         }
 
         /// <summary>Opens the main window as Program.Main does after the start-up checks.</summary>

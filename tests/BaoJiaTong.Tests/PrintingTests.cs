@@ -14,6 +14,7 @@ using Dorvenix.BaoJiaTong.Printing;
 using Dorvenix.BaoJiaTong.QuoteMng;
 using Dorvenix.BaoJiaTong.SystemMng;
 using Xunit;
+using static BaoJiaTong.Tests.TestForms;
 
 namespace BaoJiaTong.Tests
 {
@@ -32,11 +33,6 @@ namespace BaoJiaTong.Tests
             folder = TestDatabase.Create();
             Program.GetField("SysConfig").SetValue(null, new SysConfig());
             Program.GetField("configModel").SetValue(null, ConfigDA.GetConfigInfo());
-        }
-
-        private static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         private static void Click(object form, string handler)

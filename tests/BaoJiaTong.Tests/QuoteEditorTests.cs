@@ -16,6 +16,7 @@ using Dorvenix.BaoJiaTong.DAL;
 using Dorvenix.BaoJiaTong.Model;
 using Dorvenix.BaoJiaTong.QuoteMng;
 using Xunit;
+using static BaoJiaTong.Tests.TestForms;
 
 namespace BaoJiaTong.Tests
 {
@@ -48,59 +49,9 @@ namespace BaoJiaTong.Tests
             }
         }
 
-        static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, Private).GetValue(owner);
-        }
-
         static object Call(object owner, string method, params object[] args)
         {
             return owner.GetType().GetMethod(method, Private).Invoke(owner, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
-        }
-
-        /// <summary>
-        /// Runs action while a timer answers each message box (its text is returned) and hands
-        /// each other modal window once to onDialog (by default it is closed).
-        /// </summary>
-        static List<string> WithDialogs(Action action, DialogResult answer = DialogResult.Yes, Action<Form> onDialog = null)
-        {
-            var texts = new List<string>();
-            var seen = new HashSet<Form>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in new ArrayList(Application.OpenForms))
-                {
-                    if (!f.Modal || !seen.Add(f))
-                    {
-                        continue;
-                    }
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        texts.Add((string)f.GetType().GetField("msgbox_text", Private).GetValue(f));
-                        f.DialogResult = answer;
-                    }
-                    else
-                    {
-                        Form dialog = f;
-                        dialog.BeginInvoke((Action)(() => (onDialog ?? (d => d.Close()))(dialog)));
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-                foreach (Form f in seen)
-                {
-                    f.Dispose();
-                }
-            }
-            return texts;
         }
 
         AddQuote Open(QuoteModel quote = null)
