@@ -7,7 +7,8 @@ using System.Windows.Forms;
 namespace Dorvenix.BaoJiaTong.CommonLib.Controls
 {
     /// <summary>
-    /// 程序中所有列表使用的表格。保留 DataGridView 的默认值（包括新行占位行），只开启双缓冲减少闪烁。
+    /// 程序中所有列表使用的表格。保留 DataGridView 的默认值（包括新行占位行），开启双缓冲减少闪烁；
+    /// 在 Mono 上补上 .NET 的编辑与验证顺序（见 isMono）。
     /// </summary>
     public class BaseGridView : DataGridView
     {
