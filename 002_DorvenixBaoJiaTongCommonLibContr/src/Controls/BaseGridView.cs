@@ -8,7 +8,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
 {
     /// <summary>
     /// 程序中所有列表使用的表格。保留 DataGridView 的默认值（包括新行占位行），开启双缓冲减少闪烁；
-    /// 在 Mono 上补上 .NET 的编辑与验证顺序（见 isMono）。
+    /// 在 Mono 上补上 .NET 的编辑与验证顺序（见 m_isMono）。
     /// </summary>
     public class BaseGridView : DataGridView
     {
@@ -19,11 +19,11 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
         /// edit open while rows are cleared and refilled, so that committing it later writes the
         /// editor's stale text over the new value. Its combo box cells open no working editor.
         /// </summary>
-        private static readonly bool isMono = Type.GetType("Mono.Runtime") != null;
+        private static readonly bool m_isMono = Type.GetType("Mono.Runtime") != null;
 
-        private bool userMove;
-        private bool validatingRow;
-        private ContextMenuStrip comboList;
+        private bool m_userMove;
+        private bool m_validatingRow;
+        private ContextMenuStrip m_comboList;
 
         public BaseGridView()
         {
@@ -31,7 +31,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
         }
 
         /// <summary>
-        /// An edit the user has not changed is dropped, not committed (on Mono, see isMono).
+        /// An edit the user has not changed is dropped, not committed (on Mono, see m_isMono).
         /// </summary>
         private bool EndOrDropEdit()
         {
@@ -60,16 +60,16 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
         private bool ShowComboList(DataGridViewCell current)
         {
             DataGridViewComboBoxCell cell = current as DataGridViewComboBoxCell;
-            if (!isMono || cell == null || cell.RowIndex < 0 || cell.ReadOnly)
+            if (!m_isMono || cell == null || cell.RowIndex < 0 || cell.ReadOnly)
             {
                 return false;
             }
-            if (this.comboList == null)
+            if (this.m_comboList == null)
             {
-                this.comboList = new ContextMenuStrip();
-                this.comboList.ItemClicked += delegate(object sender, ToolStripItemClickedEventArgs e)
+                this.m_comboList = new ContextMenuStrip();
+                this.m_comboList.ItemClicked += delegate(object sender, ToolStripItemClickedEventArgs e)
                 {
-                    DataGridViewCell target = (DataGridViewCell)this.comboList.Tag;
+                    DataGridViewCell target = (DataGridViewCell)this.m_comboList.Tag;
                     if (target.DataGridView == this && target.RowIndex == this.NewRowIndex)
                     {
                         target = this.Rows[this.Rows.Add()].Cells[target.ColumnIndex];
@@ -81,8 +81,8 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
                     }
                 };
             }
-            this.comboList.Items.Clear();
-            this.comboList.Tag = cell;
+            this.m_comboList.Items.Clear();
+            this.m_comboList.Tag = cell;
             // Mono gives the rows it adds for the user none of the column's items.
             DataGridViewComboBoxColumn column = (DataGridViewComboBoxColumn)cell.OwningColumn;
             bool own = cell.DataSource != null || cell.Items.Count > 0;
@@ -91,11 +91,11 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
             string valueMember = own ? cell.ValueMember : column.ValueMember;
             foreach (object item in dataSource == null ? (own ? cell.Items : column.Items) : (IEnumerable)ListBindingHelper.GetList(dataSource))
             {
-                this.comboList.Items.Add(Convert.ToString(ItemMember(item, displayMember))).Tag = ItemMember(item, string.IsNullOrEmpty(valueMember) ? displayMember : valueMember);
+                this.m_comboList.Items.Add(Convert.ToString(ItemMember(item, displayMember))).Tag = ItemMember(item, string.IsNullOrEmpty(valueMember) ? displayMember : valueMember);
             }
             Rectangle bounds = this.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
-            this.comboList.MinimumSize = new Size(bounds.Width, 0);
-            this.comboList.Show(this, bounds.Left, bounds.Bottom);
+            this.m_comboList.MinimumSize = new Size(bounds.Width, 0);
+            this.m_comboList.Show(this, bounds.Left, bounds.Bottom);
             return true;
         }
 
@@ -106,7 +106,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
         /// </summary>
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
-            if (isMono && ((!this.ContainsFocus && !this.userMove && e.RowIndex == this.NewRowIndex) || this.CurrentCell is DataGridViewComboBoxCell))
+            if (m_isMono && ((!this.ContainsFocus && !this.m_userMove && e.RowIndex == this.NewRowIndex) || this.CurrentCell is DataGridViewComboBoxCell))
             {
                 e.Cancel = true;
             }
@@ -119,12 +119,12 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
         /// </summary>
         protected override void OnCellValidated(DataGridViewCellEventArgs e)
         {
-            if (isMono && this.IsCurrentCellInEditMode && e.RowIndex != this.NewRowIndex)
+            if (m_isMono && this.IsCurrentCellInEditMode && e.RowIndex != this.NewRowIndex)
             {
                 DataGridViewCell cell = this.CurrentCell;
                 cell.Value = cell.ParseFormattedValue(cell.EditedFormattedValue, cell.InheritedStyle, null, null);
             }
-            else if (isMono && this.IsCurrentCellInEditMode && this.IsHandleCreated)
+            else if (m_isMono && this.IsCurrentCellInEditMode && this.IsHandleCreated)
             {
                 this.BeginInvoke((Action)delegate
                 {
@@ -146,7 +146,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
         {
             base.OnCellValueChanged(e);
             IDataGridViewEditingControl editor = this.EditingControl as IDataGridViewEditingControl;
-            if (isMono && editor != null && !editor.EditingControlValueChanged && this.IsCurrentCellInEditMode && this.CurrentCell.RowIndex == e.RowIndex && this.CurrentCell.ColumnIndex == e.ColumnIndex)
+            if (m_isMono && editor != null && !editor.EditingControlValueChanged && this.IsCurrentCellInEditMode && this.CurrentCell.RowIndex == e.RowIndex && this.CurrentCell.ColumnIndex == e.ColumnIndex)
             {
                 this.RefreshEdit();
                 editor.EditingControlValueChanged = false;
@@ -164,7 +164,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
 
         protected override void OnLeave(EventArgs e)
         {
-            if (isMono)
+            if (m_isMono)
             {
                 this.EndOrDropEdit();
             }
@@ -173,14 +173,14 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            this.userMove = true;
+            this.m_userMove = true;
             try
             {
                 base.OnMouseDown(e);
             }
             finally
             {
-                this.userMove = false;
+                this.m_userMove = false;
             }
         }
 
@@ -190,14 +190,14 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
             {
                 return true;
             }
-            this.userMove = true;
+            this.m_userMove = true;
             try
             {
                 return base.ProcessDataGridViewKey(e);
             }
             finally
             {
-                this.userMove = false;
+                this.m_userMove = false;
             }
         }
 
@@ -209,11 +209,11 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
             DataGridViewCell cell = this.CurrentCell;
-            if (!isMono || this.validatingRow || !(throughMouseClick || this.userMove) || cell == null || rowIndex < 0)
+            if (!m_isMono || this.m_validatingRow || !(throughMouseClick || this.m_userMove) || cell == null || rowIndex < 0)
             {
                 return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
             }
-            this.validatingRow = true;
+            this.m_validatingRow = true;
             try
             {
                 if (!this.EndOrDropEdit())
@@ -235,7 +235,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
             }
             finally
             {
-                this.validatingRow = false;
+                this.m_validatingRow = false;
             }
         }
     }
