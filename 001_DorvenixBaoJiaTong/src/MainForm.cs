@@ -642,9 +642,11 @@ namespace Dorvenix.BaoJiaTong
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             // Dispose runs before Close, so the cancel in MainForm_FormClosing cannot keep the
-            // form open.
+            // form open. ExitThread ends the message loop, which Mono keeps running after the main
+            // form is disposed.
             Dispose();
             Close();
+            Application.ExitThread();
         }
 
         private void nf_MouseClick(object sender, MouseEventArgs e)

@@ -2065,11 +2065,16 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			}
 			panel.Visible = true;
 			panel.BringToFront();
+			this.shownTabIndex = nIndex;
 		}
 
+		/// <summary>
+		/// A refused tab does not stay selected: the tab of the panel shown is selected again.
+		/// </summary>
 		private void ftcLeft_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.SwitchTab(this.ftcLeft.SelectedTabIndex);
+			this.ftcLeft.SelectedTabIndex = this.shownTabIndex;
 		}
 
 		/// <summary>
@@ -2208,8 +2213,8 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 
 		/// <summary>
 		/// The last row is the placeholder, so a row moves down only while a real row sits below it
-		/// (index &lt; Count - 2). Selecting a cell in the moved row keeps it current for repeated
-		/// clicks.
+		/// (index &lt; Count - 2). A cell of the moved row becomes the current cell, so repeated clicks
+		/// move the same row.
 		/// </summary>
 		private void MoveRowDown(BaseGridView bgv)
 		{
@@ -2224,7 +2229,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				bgv.Rows.Remove(bgv.CurrentRow);
 				bgv.Rows.Insert(index + 1, dataGridViewRow);
 				bgv.ClearSelection();
-				bgv.Rows[index + 1].Cells[1].Selected = true;
+				bgv.CurrentCell = bgv.Rows[index + 1].Cells[1];
 				return;
 			}
 			MessageBox.Show("您要移动的行已是最后一行了", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -2250,7 +2255,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				bgv.Rows.Remove(bgv.CurrentRow);
 				bgv.Rows.Insert(index - 1, dataGridViewRow);
 				bgv.ClearSelection();
-				bgv.Rows[index - 1].Cells[1].Selected = true;
+				bgv.CurrentCell = bgv.Rows[index - 1].Cells[1];
 				return;
 			}
 			MessageBox.Show("您要移动的行已是第一行了", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -2272,7 +2277,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				// inserts the row at index 3.
 				bgv.Rows.Insert(bgv.Rows.Count - 1, dataGridViewRow);
 				bgv.ClearSelection();
-				bgv.Rows[bgv.Rows.Count - 2].Cells[1].Selected = true;
+				bgv.CurrentCell = bgv.Rows[bgv.Rows.Count - 2].Cells[1];
 				return;
 			}
 			MessageBox.Show("您要移动的行已是最后一行了", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -2297,7 +2302,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				bgv.Rows.Remove(bgv.CurrentRow);
 				bgv.Rows.Insert(0, dataGridViewRow);
 				bgv.ClearSelection();
-				bgv.Rows[0].Cells[1].Selected = true;
+				bgv.CurrentCell = bgv.Rows[0].Cells[1];
 				return;
 			}
 			MessageBox.Show("您要移动的行已是第一行了", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -3321,6 +3326,11 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 		/// True while the form holds a copy of another quote; a successful insert clears it.
 		/// </summary>
 		private bool isCopy = false;
+
+		/// <summary>
+		/// The left tab whose panel SwitchTab showed last.
+		/// </summary>
+		private int shownTabIndex;
 
 		/// <summary>
 		/// Format string for every money value shown or stored as text, read from the system config

@@ -61,6 +61,8 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             quoteModel = oQuote;
             m_Document = new QuotePrintDocument(oQuote);
             InitializeComponent();
+            // Mono lays out the page box 1 px wide: keep the designed width.
+            tbPageNo.TextBox.MinimumSize = new Size(40, 0);
             preview1.Document = m_Document;
             // The page count can change after the preview renders. Refreshing here keeps the page
             // label and the navigation buttons in step.

@@ -17,11 +17,15 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
         /// before it stores an edited value, opens an edit (EditOnEnter) when its window is
         /// created, which turns the new-row placeholder into an empty row, and keeps a cell's
         /// edit open while rows are cleared and refilled, so that committing it later writes the
-        /// editor's stale text over the new value. Its combo box cells open no working editor.
+        /// editor's stale text over the new value. Its combo box cells open no working editor. It
+        /// parses an edited text into the type of the cell's value, raises CellClick before it moves
+        /// the selection and opens no editor on a click into the new row.
         /// </summary>
         private static readonly bool m_isMono = Type.GetType("Mono.Runtime") != null;
 
         private bool m_userMove;
+        private bool m_mouseDown;
+        private DataGridViewCellEventArgs m_heldClick;
         private bool m_validatingRow;
         private ContextMenuStrip m_comboList;
 
@@ -102,7 +106,9 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
         /// <summary>
         /// On Mono, no edit opens by itself (not by mouse or keyboard) in the new-row placeholder
         /// of a grid that does not have the focus, and none in a combo box cell (ShowComboList
-        /// stands in for its editor).
+        /// stands in for its editor). A text cell of a column without a ValueType that holds a
+        /// number is edited as text: Mono parses the edited text into the type of the cell's
+        /// value, while .NET keeps it as the string typed.
         /// </summary>
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
@@ -111,6 +117,11 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
                 e.Cancel = true;
             }
             base.OnCellBeginEdit(e);
+            DataGridViewCell cell = this.CurrentCell;
+            if (m_isMono && !e.Cancel && cell is DataGridViewTextBoxCell && cell.OwningColumn.ValueType == null && cell.Value != null && !(cell.Value is string))
+            {
+                cell.Value = Convert.ToString(cell.Value);
+            }
         }
 
         /// <summary>
@@ -153,8 +164,17 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
             }
         }
 
+        /// <summary>
+        /// Mono raises CellClick in OnMouseDown before it moves the selection; it is held until
+        /// the selection has moved, as in .NET.
+        /// </summary>
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
+            if (m_isMono && this.m_mouseDown)
+            {
+                this.m_heldClick = e;
+                return;
+            }
             base.OnCellClick(e);
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
@@ -171,16 +191,33 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
             base.OnLeave(e);
         }
 
+        /// <summary>
+        /// On Mono, a click into the new row, or into a grid that did not have the focus, opens no
+        /// editor: with EditOnEnter the clicked cell, once current, is edited as in .NET.
+        /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             this.m_userMove = true;
+            this.m_mouseDown = true;
             try
             {
                 base.OnMouseDown(e);
+                HitTestInfo hit = this.HitTest(e.X, e.Y);
+                if (m_isMono && this.EditMode == DataGridViewEditMode.EditOnEnter && !this.IsCurrentCellInEditMode && this.CurrentCell != null && this.CurrentCell.RowIndex == hit.RowIndex && this.CurrentCell.ColumnIndex == hit.ColumnIndex)
+                {
+                    this.BeginEdit(true);
+                }
             }
             finally
             {
                 this.m_userMove = false;
+                this.m_mouseDown = false;
+            }
+            DataGridViewCellEventArgs click = this.m_heldClick;
+            this.m_heldClick = null;
+            if (click != null)
+            {
+                this.OnCellClick(click);
             }
         }
 
