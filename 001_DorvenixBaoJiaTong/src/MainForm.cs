@@ -627,6 +627,12 @@ namespace Dorvenix.BaoJiaTong
                 WindowState = FormWindowState.Minimized;
                 Hide();
             }
+            else
+            {
+                // Mono finalizes a tray icon that is still visible at exit and then never ends the
+                // process.
+                nf.Visible = false;
+            }
         }
 
         private void tsmiRestore_Click(object sender, EventArgs e)
@@ -642,11 +648,10 @@ namespace Dorvenix.BaoJiaTong
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             // Dispose runs before Close, so the cancel in MainForm_FormClosing cannot keep the
-            // form open. ExitThread ends the message loop, which Mono keeps running after the main
-            // form is disposed.
+            // form open. The tray icon is hidden first, as in MainForm_FormClosing.
+            nf.Visible = false;
             Dispose();
             Close();
-            Application.ExitThread();
         }
 
         private void nf_MouseClick(object sender, MouseEventArgs e)
