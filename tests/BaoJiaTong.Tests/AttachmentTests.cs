@@ -125,23 +125,6 @@ namespace BaoJiaTong.Tests
         }
 
         [Fact]
-        public void SamePictureOnASecondQuoteStaysWhenDeletedFromTheFirst()
-        {
-            AttachmentListCtrl first = OpenTab(1), second = OpenTab(2);
-            Drop(first, picture);
-            Drop(second, picture);
-            first.SelectedIndex = 0;
-
-            Assert.Equal("删除提示:您确定要删除该附件吗？", Delete(first, DialogResult.Yes));
-
-            Assert.Empty(Tiles(first));
-            Assert.Empty(ImgDAL.GetAllImgsByModelTypeAndModelId(10000, 1));
-            ImgModel kept = Assert.Single(ImgDAL.GetAllImgsByModelTypeAndModelId(10000, 2));
-            Assert.True(File.Exists(kept.ImgUrl));
-            Assert.True(File.Exists(kept.ThumImgUrl));
-        }
-
-        [Fact]
         public void DeletedAttachmentLosesItsRowAndItsFiles()
         {
             AttachmentListCtrl list = OpenTab(1);

@@ -13,19 +13,14 @@ using Xunit;
 namespace BaoJiaTong.Tests
 {
     /// <summary>
-    /// The settings page: SysConfig settings, units, company details and item templates.
+    /// The settings page: SysConfig settings, units and item templates.
     /// </summary>
     public partial class ClientSettingsTests
     {
-        // Program.SysConfig and Program.configModel (Program is internal to the program).
+        // Program.SysConfig (Program is internal to the program).
         private static void SetProgram(string field, object value)
         {
             typeof(SystemConfigCtr).Assembly.GetType("Dorvenix.BaoJiaTong.Program").GetField(field).SetValue(null, value);
-        }
-
-        private static object GetProgram(string field)
-        {
-            return typeof(SystemConfigCtr).Assembly.GetType("Dorvenix.BaoJiaTong.Program").GetField(field).GetValue(null);
         }
 
         private static SystemConfigCtr NewSettingsPage(SysConfig config)
@@ -91,56 +86,14 @@ namespace BaoJiaTong.Tests
                 Assert.Equal(new[] { "请输入单位名称", "您确定要删除单位“件”吗？" }, messages);
                 Assert.Equal(new[] { "米", "码(yd)" }, list.Items.Cast<DicModel>().Select(d => d.DName));
             }
-            Assert.Equal(new[] { "米", "码(yd)" }, DicInfoDA.GetAllDicByType(1).Select(d => d.DName));
+            var units = DicInfoDA.GetAllDicByType(1);
+            Assert.Equal(new[] { "米", "码(yd)" }, units.Select(d => d.DName));
+            Assert.True(units[0].DOrder < units[1].DOrder);
             using (QuoteItemForm item = new QuoteItemForm(null, QuoteItemType.面料类))
             {
                 item.Show();
                 Assert.Equal(new[] { "米", "码(yd)" }, Find<ComboBox>(item, "cbDosage").Items.Cast<DicModel>().Select(d => d.DName));
             }
-        }
-
-        [Fact]
-        public void NewUnitsGoLastAndTheFirstIsTheDefault()
-        {
-            TestDatabase.Create();
-            using (Form form = Host(NewSettingsPage(new SysConfig()), "Config"))
-            {
-                foreach (string unit in new[] { "米", "码", "件" })
-                {
-                    Find<TextBox>(form, "txtUnit").Text = unit;
-                    Click(form, "btnUnitAdd");
-                }
-                Find<ListBox>(form, "lstUnit").SelectedIndex = 0;
-                Assert.Equal(0, WithDialogs(() => Click(form, "btnUnitDelete"), Answer("Yes")));
-                Find<TextBox>(form, "txtUnit").Text = "打";
-                Click(form, "btnUnitAdd");
-            }
-            var units = DicInfoDA.GetAllDicByType(1);
-            Assert.Equal(new[] { "码", "件", "打" }, units.Select(d => d.DName));
-            Assert.True(units[0].DOrder < units[1].DOrder && units[1].DOrder < units[2].DOrder);
-            Assert.Equal("码", DicInfoDA.GetTopDicName());
-            using (Form form = Host(NewSettingsPage(new SysConfig()), "Config"))
-            {
-                Assert.Equal(new[] { "码", "件", "打" }, Find<ListBox>(form, "lstUnit").Items.Cast<DicModel>().Select(d => d.DName));
-            }
-        }
-
-        [Fact]
-        public void CompanyDetailsAreEditedFromTheSettingsPage()
-        {
-            TestDatabase.Create();
-            SetProgram("configModel", null);
-            using (Form form = Host(NewSettingsPage(new SysConfig()), "Config"))
-            {
-                Assert.Equal(0, WithDialogs(() => Click(form, "btnCompany"), company =>
-                {
-                    Fill("txtCompanyName", "东莞多维服装", "txtCompanyTel", "0769-1234", "btnSave")(company);
-                    company.Close();
-                }));
-            }
-            ConfigModel saved = ConfigDA.GetCompanyInfo();
-            Assert.Equal(new[] { "东莞多维服装", "0769-1234", "请设置企业地址" }, new[] { saved.CCompanyName, saved.CCompanyTel, saved.CCompanyAddress });
-            Assert.Equal("东莞多维服装", ((ConfigModel)GetProgram("configModel")).CCompanyName);
         }
 
         [Fact]

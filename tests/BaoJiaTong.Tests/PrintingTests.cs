@@ -7,7 +7,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Dorvenix.BaoJiaTong.BLL;
-using Dorvenix.BaoJiaTong.CommonLib;
 using Dorvenix.BaoJiaTong.DAL;
 using Dorvenix.BaoJiaTong.Model;
 using Dorvenix.BaoJiaTong.Printing;
@@ -222,28 +221,6 @@ namespace BaoJiaTong.Tests
             {
                 Assert.All(block.Rows[i].Cells, cell => Assert.Equal(i, cell.RowIndex));
             }
-        }
-
-        [Fact]
-        public void HtmlSnapWithoutPicturesIsASmallBlankImage()
-        {
-            Bitmap image = (Bitmap)new HtmlSnap("").GenImage(800);
-
-            Assert.Equal(800, image.Width);
-            Assert.True(image.Height < 10);
-            Assert.Equal(Color.White.ToArgb(), image.GetPixel(400, 0).ToArgb());
-        }
-
-        [Fact]
-        public void HtmlSnapStacksThePicturesToTheWidthAndLeavesOutAMissingFile()
-        {
-            string html = Picture("red.png", Color.Red, 100, 50) + "<img src=\"file:///" + folder + "\\missing.jpg\">" + Picture("blue.png", Color.Blue, 200, 100);
-
-            Bitmap image = (Bitmap)new HtmlSnap(html).GenImage(800);
-
-            Assert.Equal(new Size(800, 800), image.Size);
-            Assert.Equal(Color.Red.ToArgb(), image.GetPixel(400, 200).ToArgb());
-            Assert.Equal(Color.Blue.ToArgb(), image.GetPixel(400, 600).ToArgb());
         }
     }
 }

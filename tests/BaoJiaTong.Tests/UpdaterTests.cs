@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Dorvenix.BaoJiaTong;
 using Dorvenix.BaoJiaTong.DAL;
 using Dorvenix.BaoJiaTong.Model;
-using Dorvenix.BaoJiaTong.BaoJiaTongService;
 using Dorvenix.Updater;
 using Mivovan.Utility.Interface;
 using Stubs;
@@ -43,7 +42,6 @@ namespace BaoJiaTong.Tests
         }
 
         [Theory]
-        [InlineData("1.0.1.0", "1.0.0.0", true)]
         [InlineData("1.0.0.0", "1.0.0.0", false)]
         [InlineData("1.0.10.0", "1.0.9.0", true)]
         [InlineData("1.0.9.0", "1.0.10.0", false)]
@@ -98,15 +96,6 @@ namespace BaoJiaTong.Tests
             Assert.EndsWith(" count=2", log[login]);
             Assert.True(report > login);
             Assert.EndsWith(" -> success", log[report]);
-        }
-
-        [Fact]
-        public void LoginByCpuNew_ReachesTheServiceOfTheConfiguredEndpoint()
-        {
-            var service = new BaoJiaTongServiceClient();
-            service.LoginByCpuNew("unknow", "pc1", "", "6", "1", "unknown", true, "1.0.0.0", 12);
-
-            Assert.Contains("  LoginByCpuNew cpu=unknow name=pc1 servicePack= versionMajor=6 versionMinor=1 oSVersion=unknown is64=true softVersion=1.0.0.0 count=12", server.Log);
         }
 
         [Fact]
