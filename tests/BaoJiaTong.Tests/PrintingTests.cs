@@ -51,7 +51,7 @@ namespace BaoJiaTong.Tests
             quote.QRemark = "面料需要预缩处理，辅料按样品配色，加工时注意领口和袖口的做工要求，包装按客户要求每件独立包装并附吊牌。";
             for (int i = 0; i < fabrics; i++)
             {
-                quote.QuoteXML.面料类.Add(new QuoteItem { Name = "纯棉府绸" + i, Guige = "150cm", Supplier = "华纺", Dosage = 1.5, Price = 25, Moeny = 37.5m });
+                quote.QuoteXML.面料类.Add(new QuoteItem { Name = "纯棉府绸" + i, Guige = "150cm", Supplier = "面料厂", Dosage = 1.5, Price = 25, Moeny = 37.5m });
             }
             quote.QuoteXML.辅料类.Add(new QuoteItem { Name = "树脂纽扣", Guige = "12mm", Supplier = "辅料厂", Dosage = 8, Price = 0.3m, Moeny = 2.4m });
             quote.QuoteXML.加工类.Add(new QuoteItem { Name = "车间加工费", Price = 15 });
