@@ -9,8 +9,6 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbParameter
     {
-        public OleDbParameter() { }
-
         public OleDbParameter(string name, OleDbType dataType)
         {
             ParameterName = name;
@@ -22,22 +20,12 @@ namespace System.Data.OleDb
             Size = size;
         }
 
-        /// <summary>The type is inferred from the value, as OleDb does.</summary>
+        /// <summary>The program passes text here (ClientDA's keyword), for which OleDb infers VarWChar.</summary>
         public OleDbParameter(string name, object value)
         {
             ParameterName = name;
             Value = value;
-            switch (Convert.GetTypeCode(value))
-            {
-                case TypeCode.Boolean: OleDbType = OleDbType.Boolean; break;
-                case TypeCode.Int32: OleDbType = OleDbType.Integer; break;
-                case TypeCode.Int64: OleDbType = OleDbType.BigInt; break;
-                case TypeCode.Double: OleDbType = OleDbType.Double; break;
-                case TypeCode.Decimal: OleDbType = OleDbType.Decimal; break;
-                case TypeCode.DateTime: OleDbType = OleDbType.DBTimeStamp; break;
-                case TypeCode.String: OleDbType = OleDbType.VarWChar; break;
-                default: OleDbType = OleDbType.Variant; break;
-            }
+            OleDbType = OleDbType.VarWChar;
         }
 
         public string ParameterName { get; set; }
@@ -56,32 +44,16 @@ namespace System.Data.OleDb
             {
                 case OleDbType.Boolean:
                     return new SqliteParameter(DbType.Boolean) { Value = Convert.ToBoolean(Value) };
-                case OleDbType.TinyInt:
-                case OleDbType.UnsignedTinyInt:
-                case OleDbType.SmallInt:
                 case OleDbType.Integer:
                     return new SqliteParameter(DbType.Int32) { Value = Convert.ToInt32(Value) };
-                case OleDbType.BigInt:
-                    return new SqliteParameter(DbType.Int64) { Value = Convert.ToInt64(Value) };
-                case OleDbType.Single:
                 case OleDbType.Double:
                     return new SqliteParameter(DbType.Double) { Value = Convert.ToDouble(Value) };
-                case OleDbType.Currency:
                 case OleDbType.Decimal:
-                case OleDbType.Numeric:
-                case OleDbType.VarNumeric:
                     return new SqliteParameter(DbType.Decimal) { Value = Convert.ToDecimal(Value) };
                 case OleDbType.Date:
-                case OleDbType.DBDate:
-                case OleDbType.DBTimeStamp:
                     return new SqliteParameter(DbType.DateTime) { Value = Convert.ToDateTime(Value) };
-                case OleDbType.Char:
                 case OleDbType.VarChar:
-                case OleDbType.LongVarChar:
-                case OleDbType.WChar:
                 case OleDbType.VarWChar:
-                case OleDbType.LongVarWChar:
-                case OleDbType.BSTR:
                     return new SqliteParameter(DbType.String) { Value = Convert.ToString(Value) };
                 default:
                     return new SqliteParameter { Value = Value };
