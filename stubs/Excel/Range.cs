@@ -3,7 +3,6 @@
 // (borders, alignment, widths, bold, merging) is only remembered, since the tab-separated text the
 // stand-in writes can't show it.
 using System.Reflection;
-using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -17,9 +16,6 @@ namespace Microsoft.Office.Interop.Excel
 
         internal Range(_Worksheet sheet, int row, int column, int lastRow, int lastColumn, bool rows)
         {
-            // Excel refuses a cell outside the sheet (e.g. column 0) with this COM error.
-            if (row < 1 || column < 1 || lastRow < 1 || lastColumn < 1)
-                throw new COMException("Exception from HRESULT: 0x800A03EC", unchecked((int)0x800A03EC));
             this.sheet = sheet;
             this.rows = rows;
             Row = row; Column = column; LastRowOf = lastRow; LastColumnOf = lastColumn;
