@@ -4,14 +4,13 @@
  * [DllImport("shell32.dll")] in CodeHelper/Shell32.cs.
  *
  * SHGetFileInfo does the shell's part here: it hands back a blank 32x32 icon made through
- * libgdiplus (under Mono an HICON is a GpBitmap, so Icon.FromHandle takes it) and fills the
- * display name with the file's name. DestroyIcon (user32.c) frees the icon.
+ * libgdiplus (under Mono an HICON is a GpBitmap, so Icon.FromHandle takes it). DestroyIcon
+ * (user32.c) frees the icon.
  */
 #include <stdint.h>
 #include <string.h>
 
 #define SHGFI_ICON 0x100
-#define SHGFI_DISPLAYNAME 0x200
 #define PixelFormat32bppARGB 0x26200A
 
 /* The few GDI+ flat API functions used, as libgdiplus exports them. */
@@ -37,18 +36,9 @@ typedef struct {
 
 void *SHGetFileInfo(const char *pszPath, uint32_t dwFileAttributes, SHFILEINFO *psfi, uint32_t cbFileInfo, uint32_t uFlags)
 {
-	const char *name = "";
 	if (psfi == NULL || cbFileInfo < sizeof(SHFILEINFO))
 		return NULL;
 	memset(psfi, 0, sizeof(SHFILEINFO));
-	if (pszPath != NULL) {
-		/* The program passes Windows paths, so both separators end a folder name. */
-		const char *p;
-		name = pszPath;
-		for (p = pszPath; *p; p++)
-			if (*p == '/' || *p == '\\')
-				name = p + 1;
-	}
 	if (uFlags & SHGFI_ICON) {
 		GpBitmap *bitmap = NULL;
 		int status = GdipCreateBitmapFromScan0(32, 32, 0, PixelFormat32bppARGB, NULL, &bitmap);
@@ -63,7 +53,5 @@ void *SHGetFileInfo(const char *pszPath, uint32_t dwFileAttributes, SHFILEINFO *
 			return NULL;
 		psfi->hIcon = bitmap;
 	}
-	if (uFlags & SHGFI_DISPLAYNAME)
-		strncpy(psfi->szDisplayName, name, sizeof(psfi->szDisplayName) - 1);
 	return (void *)1;
 }
