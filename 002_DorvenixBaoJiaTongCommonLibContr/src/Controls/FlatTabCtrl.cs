@@ -7,26 +7,18 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
 {
     public enum FlatTabAlignmentEnum
     {
-        Top,
         Left
     }
 
     /// <summary>
-    /// 平面页签条：只有标题，不含页面。页签从 Offset 处起按 AddTab 的顺序排列（Left 时自上而下，Top 时自左而右），
+    /// 平面页签条：只有标题，不含页面。页签从 Offset 处起按 AddTab 的顺序自上而下排列，
     /// 单击页签选中它并触发 SelectedIndexChanged，由使用者自己切换内容。
     /// </summary>
     public class FlatTabCtrl : Control
     {
-        private class TabItem
-        {
-            public string Text;
-            public Image Image;
-        }
-
         private const int TabHeight = 32;
-        private const int TabWidth = 100;
-        private List<TabItem> m_Tabs = new List<TabItem>();
-        private FlatTabAlignmentEnum m_Alignment = FlatTabAlignmentEnum.Top;
+        private List<string> m_Tabs = new List<string>();
+        private FlatTabAlignmentEnum m_Alignment = FlatTabAlignmentEnum.Left;
         private Color m_BorderColor = Color.Black;
         private Color m_NormalTabColor = Color.FromArgb(229, 240, 247);
         private Color m_SelectionBkColor = Color.White;
@@ -83,22 +75,18 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
             set { m_nSelectedTabIndex = value; this.Invalidate(); }
         }
 
+        /// <summary>
+        /// 添加页签。页签不显示图片，调用者传 null。
+        /// </summary>
         public void AddTab(string text, Image image)
         {
-            TabItem item = new TabItem();
-            item.Text = text;
-            item.Image = image;
-            m_Tabs.Add(item);
+            m_Tabs.Add(text);
             this.Invalidate();
         }
 
         private Rectangle GetTabRect(int nIndex)
         {
-            if (m_Alignment == FlatTabAlignmentEnum.Left)
-            {
-                return new Rectangle(0, m_nOffset + nIndex * TabHeight, this.Width - 1, TabHeight);
-            }
-            return new Rectangle(m_nOffset + nIndex * TabWidth, 0, TabWidth, this.Height - 1);
+            return new Rectangle(0, m_nOffset + nIndex * TabHeight, this.Width - 1, TabHeight);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -113,14 +101,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
                 fmt.LineAlignment = StringAlignment.Center;
                 // The line between the strip and the content; the selected tab is left open on
                 // that side so that it reads as joined to the content.
-                if (m_Alignment == FlatTabAlignmentEnum.Left)
-                {
-                    g.DrawLine(pen, this.Width - 1, 0, this.Width - 1, this.Height);
-                }
-                else
-                {
-                    g.DrawLine(pen, 0, this.Height - 1, this.Width, this.Height - 1);
-                }
+                g.DrawLine(pen, this.Width - 1, 0, this.Width - 1, this.Height);
                 for (int i = 0; i < m_Tabs.Count; i++)
                 {
                     Rectangle r = GetTabRect(i);
@@ -129,8 +110,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
                     {
                         if (bSelected)
                         {
-                            g.FillRectangle(brush, m_Alignment == FlatTabAlignmentEnum.Left
-                                ? new Rectangle(r.Left, r.Top, r.Width + 1, r.Height) : new Rectangle(r.Left, r.Top, r.Width, r.Height + 1));
+                            g.FillRectangle(brush, new Rectangle(r.Left, r.Top, r.Width + 1, r.Height));
                         }
                         else
                         {
@@ -139,23 +119,10 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
                     }
                     g.DrawLine(pen, r.Left, r.Top, r.Right, r.Top);
                     g.DrawLine(pen, r.Left, r.Top, r.Left, r.Bottom);
-                    if (m_Alignment == FlatTabAlignmentEnum.Left)
-                    {
-                        g.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Bottom);
-                    }
-                    else
-                    {
-                        g.DrawLine(pen, r.Right, r.Top, r.Right, r.Bottom);
-                    }
-                    Rectangle rctText = r;
-                    if (m_Tabs[i].Image != null)
-                    {
-                        g.DrawImage(m_Tabs[i].Image, r.Left + 4, r.Top + (r.Height - 16) / 2, 16, 16);
-                        rctText = new Rectangle(r.Left + 20, r.Top, r.Width - 20, r.Height);
-                    }
+                    g.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Bottom);
                     using (SolidBrush brush = new SolidBrush(this.ForeColor))
                     {
-                        g.DrawString(m_Tabs[i].Text, this.Font, brush, rctText, fmt);
+                        g.DrawString(m_Tabs[i], this.Font, brush, r, fmt);
                     }
                 }
             }
