@@ -3,7 +3,7 @@ namespace Dorvenix.BaoJiaTong.Controls
     /// <summary>
     /// 上传文件信息：UploadLocalFileInfo 从本地文件解析出这些值
     /// </summary>
-    public class UploadFileInfo
+    public abstract class UploadFileInfo
     {
         public UploadFileInfo()
         {
@@ -15,9 +15,7 @@ namespace Dorvenix.BaoJiaTong.Controls
         /// <summary>
         /// 解析文件信息
         /// </summary>
-        public virtual void Parse()
-        {
-        }
+        public abstract void Parse();
 
         /// <summary>
         /// Pictures by their extension (FilExt, without the dot, any case); every other file is
