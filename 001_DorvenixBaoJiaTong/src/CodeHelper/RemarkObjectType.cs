@@ -1,8 +1,7 @@
 namespace Dorvenix.BaoJiaTong.CodeHelper
 {
     /// <summary>
-    /// 备注、图片所属的业务类型。Constants rather than an enum, because the data layer takes the
-    /// type as an int.
+    /// 备注、图片所属的业务类型。用常量而不用枚举，因为数据层以 int 接收类型。
     /// </summary>
     public static class RemarkObjectType
     {

@@ -5,10 +5,8 @@ using System.Windows.Forms;
 namespace Dorvenix.BaoJiaTong.DAL
 {
     /// <summary>
-    /// 访问Access数据库 (Data\BaoJiaTong.mdb beside the program). Every call opens its own
-    /// connection: ExecuteNonQuery and ExecuteScalar close it before they return, and a reader
-    /// closes it when the reader is closed. Parameters bind by position. Exceptions reach the
-    /// caller.
+    /// 访问Access数据库（程序旁的 Data\BaoJiaTong.mdb）。每次调用打开自己的连接：ExecuteNonQuery 和
+    /// ExecuteScalar 返回前关闭它，读取器关闭时关闭它的连接。参数按位置绑定。异常交给调用者。
     /// </summary>
     public class AccessHelper
     {

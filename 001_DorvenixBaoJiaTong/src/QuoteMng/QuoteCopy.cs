@@ -13,7 +13,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
     public partial class QuoteCopy : Form
     {
         /// <summary>
-        /// 选中的报价单; null until a quote is chosen.
+        /// 选中的报价单；选中之前为 null
         /// </summary>
         public static QuoteModel quoteInfo;
 
@@ -100,7 +100,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
         }
 
         /// <summary>
-        /// 按esc退出, without choosing
+        /// 按esc退出，不选择报价单
         /// </summary>
         private void QuoteCopy_KeyDown(object sender, KeyEventArgs e)
         {

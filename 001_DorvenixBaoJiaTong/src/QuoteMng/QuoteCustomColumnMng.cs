@@ -9,8 +9,8 @@ using Dorvenix.BaoJiaTong.Model;
 namespace Dorvenix.BaoJiaTong.QuoteMng
 {
     /// <summary>
-    /// 管理报价单列表的自定义列。MainForm shows one column per row of GT_CustomColumns in COrder
-    /// order and ignores the other flags, so a column is deleted for real, together with its values.
+    /// 管理报价单列表的自定义列。MainForm 按 COrder 的顺序为 GT_CustomColumns 的每一行显示一列，
+    /// 不看其他标志，所以删除列就是真正删除，连同它的数据一起删除。
     /// </summary>
     public partial class QuoteCustomColumnMng : Form
     {
@@ -169,7 +169,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
         }
 
         /// <summary>
-        /// 上移/下移：swaps COrder with the neighbouring column.
+        /// 上移/下移：与相邻的列交换 COrder
         /// </summary>
         private void MoveRow(int step)
         {

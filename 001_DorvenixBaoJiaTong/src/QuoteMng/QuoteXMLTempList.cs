@@ -12,7 +12,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
     public partial class QuoteXMLTempList : Form
     {
         /// <summary>
-        /// 模板类型; set by the caller after construction, so it is read on Load.
+        /// 模板类型；调用者在构造之后设置，所以在 Load 时读取
         /// </summary>
         public QuoteItemType xmlType = QuoteItemType.面料类;
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Dorvenix.BaoJiaTong.SystemMng
 {
     /// <summary>
-    /// 关于：the about page (AboutCtr) in a dialog.
+    /// 关于：在对话框中显示关于页（AboutCtr）
     /// </summary>
     public partial class AboutForm : Form
     {

@@ -6,8 +6,7 @@ using Dorvenix.BaoJiaTong.DAL;
 namespace Dorvenix.BaoJiaTong.SystemMng
 {
     /// <summary>
-    /// 数据升级。Program.Main runs this form when the database version is old; it upgrades the
-    /// database and then closes itself, so that Main goes on to the main window.
+    /// 数据升级。数据库版本旧时 Program.Main 运行此窗口；它升级数据库后自行关闭，Main 接着打开主窗口。
     /// </summary>
     public partial class UpgradeDataForm : Form
     {
