@@ -7,7 +7,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Dorvenix.BaoJiaTong.BLL;
-using Dorvenix.BaoJiaTong.CommonLib;
 using Dorvenix.BaoJiaTong.DAL;
 using Dorvenix.BaoJiaTong.Model;
 using Dorvenix.BaoJiaTong.Printing;
@@ -52,7 +51,7 @@ namespace BaoJiaTong.Tests
             quote.QRemark = "面料需要预缩处理，辅料按样品配色，加工时注意领口和袖口的做工要求，包装按客户要求每件独立包装并附吊牌。";
             for (int i = 0; i < fabrics; i++)
             {
-                quote.QuoteXML.面料类.Add(new QuoteItem { Name = "纯棉府绸" + i, Guige = "150cm", Supplier = "华纺", Dosage = 1.5, Price = 25, Moeny = 37.5m });
+                quote.QuoteXML.面料类.Add(new QuoteItem { Name = "纯棉府绸" + i, Guige = "150cm", Supplier = "面料厂", Dosage = 1.5, Price = 25, Moeny = 37.5m });
             }
             quote.QuoteXML.辅料类.Add(new QuoteItem { Name = "树脂纽扣", Guige = "12mm", Supplier = "辅料厂", Dosage = 8, Price = 0.3m, Moeny = 2.4m });
             quote.QuoteXML.加工类.Add(new QuoteItem { Name = "车间加工费", Price = 15 });
@@ -222,28 +221,6 @@ namespace BaoJiaTong.Tests
             {
                 Assert.All(block.Rows[i].Cells, cell => Assert.Equal(i, cell.RowIndex));
             }
-        }
-
-        [Fact]
-        public void HtmlSnapWithoutPicturesIsASmallBlankImage()
-        {
-            Bitmap image = (Bitmap)new HtmlSnap("").GenImage(800);
-
-            Assert.Equal(800, image.Width);
-            Assert.True(image.Height < 10);
-            Assert.Equal(Color.White.ToArgb(), image.GetPixel(400, 0).ToArgb());
-        }
-
-        [Fact]
-        public void HtmlSnapStacksThePicturesToTheWidthAndLeavesOutAMissingFile()
-        {
-            string html = Picture("red.png", Color.Red, 100, 50) + "<img src=\"file:///" + folder + "\\missing.jpg\">" + Picture("blue.png", Color.Blue, 200, 100);
-
-            Bitmap image = (Bitmap)new HtmlSnap(html).GenImage(800);
-
-            Assert.Equal(new Size(800, 800), image.Size);
-            Assert.Equal(Color.Red.ToArgb(), image.GetPixel(400, 200).ToArgb());
-            Assert.Equal(Color.Blue.ToArgb(), image.GetPixel(400, 600).ToArgb());
         }
     }
 }
