@@ -58,9 +58,7 @@ namespace BaoJiaTong.Tests
 
         void Select(int row)
         {
-            Grid.CurrentCell = Grid.Rows[row].Cells[0];
-            Grid.Rows[row].Selected = true;
-            Call(form, "bgvSource_CellClick", new DataGridViewCellEventArgs(0, row));
+            ClickCell(Grid, row, 0);
         }
 
         static int AddQuote(string name, int cid, DateTime time)
@@ -183,6 +181,7 @@ namespace BaoJiaTong.Tests
         {
             TestDatabase.Create();
             Open();
+            string clicked = null;
             Action<Form, string, string> run = (dlg, handler, name) =>
             {
                 Get<TextBox>(dlg, "txtName").Text = name;
@@ -196,7 +195,8 @@ namespace BaoJiaTong.Tests
                 run(dlg, "tsbAdd_Click", "面料");
                 run(dlg, "tsbAdd_Click", "备用");
                 var grid = Get<BaseGridView>(dlg, "bgvSource");
-                grid.Rows[1].Selected = true;
+                ClickCell(grid, 1, 0);
+                clicked = Get<TextBox>(dlg, "txtName").Text;
                 run(dlg, "tsbUpdate_Click", "里料");
                 Call(dlg, "tsbUp_Click");
                 grid.Rows[2].Selected = true;
@@ -205,6 +205,7 @@ namespace BaoJiaTong.Tests
             });
 
             Assert.Equal("请输入列名！", texts[0]);
+            Assert.Equal("面料", clicked);
             Assert.Equal(new[] { "里料", "颜色" }, Grid.Columns.Cast<DataGridViewColumn>().Skip(10).Select(c => c.HeaderText));
             Assert.Equal(new[] { 1, 2 }, CustomColumnDA.GetCustomColumns().Select(c => c.COrder));
         }
@@ -324,6 +325,8 @@ namespace BaoJiaTong.Tests
             Assert.True(form.Visible);
             Get<ToolStripMenuItem>(form, "tsmiExit").PerformClick();
             Assert.True(form.IsDisposed);
+            // Mono never ends a process whose disposed tray icon is still visible.
+            Assert.False(Get<NotifyIcon>(form, "nf").Visible);
         }
     }
 }

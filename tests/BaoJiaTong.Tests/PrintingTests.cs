@@ -111,6 +111,7 @@ namespace BaoJiaTong.Tests
                 Assert.Equal(2, pages.Length);
                 ToolStripTextBox pageNo = Get<ToolStripTextBox>(preview, "tbPageNo");
                 Assert.Equal("1/2", pageNo.Text);
+                Assert.Equal(40, pageNo.TextBox.Width);
                 Click(preview, "btnMoveNext_Click");
                 Assert.Equal("2/2", pageNo.Text);
                 Click(preview, "btnMoveFirst_Click");

@@ -93,6 +93,15 @@ namespace BaoJiaTong.Tests
             return e;
         }
 
+        /// <summary>Clicks a cell, types text into its editor and clicks the next row, as the user does.</summary>
+        void Type(string grid, int row, int column, string text)
+        {
+            BaseGridView g = Grid(grid);
+            ClickCell(g, row, column);
+            g.EditingControl.Text = text;
+            ClickCell(g, row + 1, 0);
+        }
+
         static int SavedQuote(string name, string fabric)
         {
             var quote = new QuoteModel { QName = name, QNumber = 100, QTotal = 26.25m, QTime = DateTime.Now, QPTime = "" };
@@ -137,6 +146,9 @@ namespace BaoJiaTong.Tests
         {
             Open();
             Line("bgvFabric", 0, "棉布", "", "", "", "", "2", "", "10");
+            // A new quote's process prices are the number 0; a price typed over one is kept.
+            Call(form, "SwitchTab", 2);
+            Type("bgvProcess", 1, 1, "1.5");
             var texts = WithDialogs(() =>
             {
                 Assert.True(Line("bgvFabric", 1, "里布", "", "", "", "5%%", "1", "", "8").Cancel);
@@ -146,13 +158,17 @@ namespace BaoJiaTong.Tests
             Assert.StartsWith("第 2 行 单价 格式不正确", texts[1]);
             Assert.Equal(Color.Pink, Grid("bgvFabric").Rows[1].Cells[7].Style.BackColor);
             Assert.Equal("20.00", Text("lblFabriceTotal"));
+            Assert.Equal(new[] { "1.50", "21.50" }, new[] { "lblProcess", "txtQTotal" }.Select(Text));
 
             Line("bgvFabric", 1, "里布", "", "", "", "5", "1", "", "8");
             Assert.Equal(SystemColors.Window, Grid("bgvFabric").Rows[1].Cells[7].Style.BackColor);
             Grid("bgvFabric").CurrentCell = Grid("bgvFabric").Rows[1].Cells[0];
             Call(form, "tsbFabricTop_Click");
             Assert.Equal("里布", Grid("bgvFabric").Rows[0].Cells[0].Value);
-            Grid("bgvFabric").CurrentCell = Grid("bgvFabric").Rows[1].Cells[0];
+            // The moved row stays current: the next move takes it down again.
+            WithDialogs(() => Call(form, "tsbFabricDown_Click"));
+            Assert.Equal("里布", Grid("bgvFabric").Rows[1].Cells[0].Value);
+            Grid("bgvFabric").CurrentCell = Grid("bgvFabric").Rows[0].Cells[0];
             WithDialogs(() => Call(form, "tsbFabricDelete_Click"));
             Assert.Equal(2, Grid("bgvFabric").Rows.Count);
             Assert.Equal("8.40", Text("lblFabriceTotal"));
@@ -214,8 +230,17 @@ namespace BaoJiaTong.Tests
             WithDialogs(() => Call(form, "tsbCopyOrder_Click"), onDialog: dlg => Call(dlg, "bgvSource_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0)));
             Assert.Equal("衬衫", Text("txtQName"));
             Assert.Equal("棉布", Grid("bgvFabric").Rows[0].Cells[0].Value);
-            var texts = WithDialogs(() => Call(form, "SwitchTab", 4));
+            // The copied dosage is held as a number; a bad one typed over it is refused.
+            Assert.StartsWith("第 1 行 用量 格式不正确", WithDialogs(() => Type("bgvFabric", 0, 5, "abc")).Single());
+            Assert.Equal(0, Grid("bgvFabric").CurrentCell.RowIndex);
+            Type("bgvFabric", 0, 5, "2");
+            // One click into the new row opens its editor.
+            Assert.True(Grid("bgvFabric").IsCurrentCellInEditMode);
+            var tabs = Get<FlatTabCtrl>(form, "ftcLeft");
+            tabs.SelectedTabIndex = 4;
+            var texts = WithDialogs(() => Call(form, "ftcLeft_SelectedIndexChanged"));
             Assert.Equal(new[] { "请先保存报价信息后才能添加备忘信息" }, texts);
+            Assert.Equal(0, tabs.SelectedTabIndex);
 
             Set("txtQName", "衬衫二号");
             Call(form, "tsbSave_Click");

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -17,6 +18,13 @@ namespace BaoJiaTong.Tests
         public static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, Private).GetValue(owner);
+        }
+
+        /// <summary>Clicks a grid's cell, as the user does.</summary>
+        public static void ClickCell(DataGridView grid, int row, int column)
+        {
+            Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            grid.GetType().GetMethod("OnMouseDown", Private).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) });
         }
 
         /// <summary>
