@@ -232,17 +232,22 @@ namespace Dorvenix.BaoJiaTong
             ProductVersion webServerVersion;
             if (versionChecker.CheckNewVersion(out localVersion, out webServerVersion))
             {
-                var upgradeForm = new UpgradeForm { SoftVersion = webServerVersion, TopMost = true };
-                upgradeForm.ShowDialog();
+                // This runs on a background thread; the window is made and shown on the form's own.
+                this.Invoke((Action)(() =>
+                {
+                    var upgradeForm = new UpgradeForm { SoftVersion = webServerVersion, TopMost = true };
+                    upgradeForm.ShowDialog();
+                }));
             }
         }
 
         private void LoginByCpu()
         {
+            BaoJiaTongService.BaoJiaTongServiceClient service = null;
             try
             {
                 var os = Environment.OSVersion;
-                var service = new BaoJiaTongService.BaoJiaTongServiceClient();
+                service = new BaoJiaTongService.BaoJiaTongServiceClient();
                 service.LoginByCpuNew(SystemHelper.GetMac(),//获取MAC地址
                                   Dns.GetHostName(),//获取主机名
                                   os.ServicePack,//获取系统补丁包
@@ -252,12 +257,14 @@ namespace Dorvenix.BaoJiaTong
                                   Environment.Is64BitOperatingSystem,//是否64位操作系统
                                   SystemHelper.GetSoftVersion(),//获取当前软件版本号
                                   QuoteDA.GetQuoteCount());//报价数
+                service.Close();
                 // The usage report is sent only after LoginByCpuNew returns without an exception.
                 SubmitInfo();
             }
             catch (Exception)
             {
-                // ignored
+                // ignored; a failed channel is aborted
+                if (service != null) service.Abort();
             }
         }
 

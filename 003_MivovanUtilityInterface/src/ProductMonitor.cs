@@ -13,12 +13,12 @@ namespace Mivovan.Utility.Interface
         {
             string strProductMonitorUrl = "http://reports.example/ClientHTTP/ReceiveReport";
             System.Text.StringBuilder sbParam = new System.Text.StringBuilder();
-            sbParam.Append(string.Format("MachineName={0}", oInfo.MachineName));
-            sbParam.Append(string.Format("&OSVersion={0}", oInfo.OSVersion));
-            sbParam.Append(string.Format("&ProductID={0}", oInfo.ProductID));
-            sbParam.Append(string.Format("&ProductName={0}", oInfo.ProductName));
-            sbParam.Append(string.Format("&ProductVersion={0}", oInfo.ProductVersion));
-            sbParam.Append(string.Format("&LicsenceID={0}", oInfo.LicsenceID));
+            sbParam.Append(string.Format("MachineName={0}", System.Net.WebUtility.UrlEncode(oInfo.MachineName)));
+            sbParam.Append(string.Format("&OSVersion={0}", System.Net.WebUtility.UrlEncode(oInfo.OSVersion)));
+            sbParam.Append(string.Format("&ProductID={0}", System.Net.WebUtility.UrlEncode(oInfo.ProductID)));
+            sbParam.Append(string.Format("&ProductName={0}", System.Net.WebUtility.UrlEncode(oInfo.ProductName)));
+            sbParam.Append(string.Format("&ProductVersion={0}", System.Net.WebUtility.UrlEncode(oInfo.ProductVersion)));
+            sbParam.Append(string.Format("&LicsenceID={0}", System.Net.WebUtility.UrlEncode(oInfo.LicsenceID)));
             sbParam.Append(string.Format("&Key={0}", oInfo.GetKey()));//获得Key
             string result = Utils.ToSiteByPOST(strProductMonitorUrl, sbParam.ToString());
             if (result == "success")

@@ -99,15 +99,15 @@ namespace BaoJiaTong.Tests
         }
 
         [Fact]
-        public void PostReport_IsTrueWhenTheServerAcceptsIt_FalseWhenItRefusesIt()
+        public void PostReport_IsTrueWhenTheServerAcceptsIt_AlsoForValuesWithFormCharacters()
         {
             var info = new ProductClientInfo { MachineName = "PC", OSVersion = "Windows 7", ProductID = "P1", ProductName = "服装报价通单机版", ProductVersion = "1.0.0.0", LicsenceID = "L1" };
             Assert.True(ProductMonitor.PostReport(info));
 
-            // The values go unencoded: a '+' reads as a space on the server, so the key no longer matches.
-            info.ProductVersion = "1.0+beta";
-            Assert.False(ProductMonitor.PostReport(info));
-            Assert.Equal(new[] { "success", "fail" }, server.Log.Where(l => l.StartsWith("  report")).Select(l => l.Split(' ').Last()));
+            // The values go URL-encoded: '+', '&' and '=' reach the server as themselves, so the key matches.
+            info.ProductVersion = "1.0+beta&x=1";
+            Assert.True(ProductMonitor.PostReport(info));
+            Assert.Equal(new[] { "success", "success" }, server.Log.Where(l => l.StartsWith("  report")).Select(l => l.Split(' ').Last()));
         }
 
         [Fact]

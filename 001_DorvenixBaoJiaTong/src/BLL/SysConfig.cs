@@ -46,11 +46,11 @@ namespace Dorvenix.BaoJiaTong.BLL
         public void Save(string sFileName)
         {
             // FileMode.Create truncates an existing file, so a failure during serialization leaves
-            // a partial file; the stream is also not closed if Serialize throws.
-            Stream oStream = new System.IO.FileStream(sFileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
-            Save(oStream);
-
-            oStream.Close();
+            // a partial file; the stream is closed either way.
+            using (Stream oStream = new System.IO.FileStream(sFileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+            {
+                Save(oStream);
+            }
         }
 
 
@@ -79,12 +79,10 @@ namespace Dorvenix.BaoJiaTong.BLL
             {
                 return null;
             }
-            Stream oStream = new FileStream(sFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-
-            SysConfig infoData = FromStream(oStream);
-
-            oStream.Close();
-            return infoData;
+            using (Stream oStream = new FileStream(sFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                return FromStream(oStream);
+            }
         }
     }
 }

@@ -91,7 +91,8 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
             Shell32.Shell32.SHGetFileInfo(sFileName, 0,
                  ref shfi, (uint)Marshal.SizeOf(shfi), flags);
 
-            return shfi.szDisplayName;
+            User32.DestroyIcon(shfi.hIcon);     // Cleanup
+            return shfi.szTypeName;
         }
     }
 

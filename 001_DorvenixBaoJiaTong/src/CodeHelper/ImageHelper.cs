@@ -162,6 +162,8 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
                 // Text starts at the strip's left edge. Anything wider than the picture is cut off
                 // by the canvas.
                 ig.DrawString(Text, font, brush, 0, szOld.Height);
+                font.Dispose();
+                brush.Dispose();
             }
 
             ig.Dispose();
@@ -200,9 +202,9 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
             if (System.IO.File.Exists(tmpPath))
                 System.IO.File.Delete(tmpPath);
 
-            // This path returns false after the file has been rewritten. The GIF path returns true
-            // and leaves the file untouched.
-            return false;
+            // This path returns true once the file has been rewritten. The GIF path also returns
+            // true and leaves the file untouched.
+            return true;
         }
 
         

@@ -71,8 +71,8 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
                         break;
                     }
                 }
-                moc = null;
-                mc = null;
+                moc.Dispose();
+                mc.Dispose();
                 return macAddress;
             }
             catch
@@ -91,8 +91,10 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
             {
                 // A missing key or ProductName value makes ToString throw, and that ends up as
                 // "unknown".
-                RegistryKey rKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows NT\CurrentVersion");
-                return rKey.GetValue("ProductName").ToString();
+                using (RegistryKey rKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows NT\CurrentVersion"))
+                {
+                    return rKey.GetValue("ProductName").ToString();
+                }
             }
             catch
             {

@@ -33,9 +33,10 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
         /// </summary>
         public void Save( String sFileName )
         {
-            Stream oStream = new FileStream( sFileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite );
-            Save( oStream );
-            oStream.Close( );
+            using( Stream oStream = new FileStream( sFileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite ) )
+            {
+                Save( oStream );
+            }
         }
 
         public void Save( Stream oStream )
@@ -63,10 +64,10 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
             }
             try
             {
-                Stream oStream = new FileStream( sFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite );
-                UserConfigHelper oConfigAssembly = FromStream( oStream );
-                oStream.Close( );
-                return oConfigAssembly;
+                using( Stream oStream = new FileStream( sFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite ) )
+                {
+                    return FromStream( oStream );
+                }
             }
             catch
             {

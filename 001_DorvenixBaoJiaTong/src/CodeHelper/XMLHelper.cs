@@ -34,13 +34,12 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
                     // path already ends in a backslash, so the joined name carries two separators,
                     // which Windows path parsing accepts. FileMode.Create overwrites any existing
                     // file of that name.
-                    FileStream xmlfile = new FileStream(path + "\\" + xmlname + ".xml", FileMode.Create);
-
-                    StreamWriter writer = new StreamWriter(xmlfile);
-                    writer.Write(xmlText);
-                    writer.Close();
-
-                    xmlfile.Close();
+                    using (FileStream xmlfile = new FileStream(path + "\\" + xmlname + ".xml", FileMode.Create))
+                    {
+                        StreamWriter writer = new StreamWriter(xmlfile);
+                        writer.Write(xmlText);
+                        writer.Close();
+                    }
 
                     return true;
                 }
@@ -94,13 +93,12 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
                 {
                     // The file name is the Q table id, and FileMode.Create replaces an earlier
                     // save of the same quote in that month folder.
-                    FileStream xmlfile = new FileStream(path + "\\" + qId + ".xml", FileMode.Create);
-
-                    StreamWriter writer = new StreamWriter(xmlfile);
-                    writer.Write(xmlText);
-                    writer.Close();
-
-                    xmlfile.Close();
+                    using (FileStream xmlfile = new FileStream(path + "\\" + qId + ".xml", FileMode.Create))
+                    {
+                        StreamWriter writer = new StreamWriter(xmlfile);
+                        writer.Write(xmlText);
+                        writer.Close();
+                    }
 
                     return true;
                 }
@@ -151,13 +149,12 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
                 try
                 {
                     // path ends in a backslash here, so the id is appended directly.
-                    FileStream xmlfile = new FileStream(path + id + ".xml", FileMode.Create);
-
-                    StreamWriter writer = new StreamWriter(xmlfile);
-                    writer.Write(xmlText);
-                    writer.Close();
-
-                    xmlfile.Close();
+                    using (FileStream xmlfile = new FileStream(path + id + ".xml", FileMode.Create))
+                    {
+                        StreamWriter writer = new StreamWriter(xmlfile);
+                        writer.Write(xmlText);
+                        writer.Close();
+                    }
 
                     return true;
                 }

@@ -291,8 +291,8 @@ namespace Dorvenix.BaoJiaTong.Controls
                     // Img\20241 and November gives Img\202411.
                     string str4 = @"\Img\" + DateTime.Now.Year + DateTime.Now.Month;
                     str = Application.StartupPath + str4 + @"\" + str2;
-                    // The copy and the preview are made only when the folder can be prepared, but
-                    // the record below is added either way.
+                    // The copy and the preview are made only when the folder can be prepared; without
+                    // it no record is added and the upload fails.
                     if (FileHelper.PrepareDirectory(Application.StartupPath + str4))
                     {
                         System.IO.File.Copy(oFile.LocalFile.FullName, str, true);
@@ -300,6 +300,10 @@ namespace Dorvenix.BaoJiaTong.Controls
                         // prefix, at 100 by 100.
                         if (oFile.FilType == eFileType.Image)
                             ImageHelper.GenHighQulityThumbnail(str.Replace('\\', Path.DirectorySeparatorChar), (Application.StartupPath + str4 + @"\thum_" + str2).Replace('\\', Path.DirectorySeparatorChar), 100, 100);
+                    }
+                    else
+                    {
+                        return false;
                     }
                     ImgModel model2 = new ImgModel();
                     model2.IMd5 = fileMd;

@@ -116,10 +116,14 @@ namespace Dorvenix.BaoJiaTong.Controls
                     // folder moves.
                     string filePath = Application.StartupPath + newPath + "\\" + newName;
                     //创建相应的文件夹并复制图片到程序指定的目录下
-                    if (FileHelper.PrepareDirectory(newPath))
+                    if (FileHelper.PrepareDirectory(Application.StartupPath + newPath))
                     {
                         // Overwrites any file with the same name.
                         File.Copy(fileInfo.FullName, filePath, true);
+                    }
+                    else
+                    {
+                        return;
                     }
                     ImgDAL.AddImg(new ImgModel()
                     {
@@ -149,7 +153,7 @@ namespace Dorvenix.BaoJiaTong.Controls
                 picbox.SizeMode = PictureBoxSizeMode.StretchImage;
                 this.Controls.Add(picbox);
 
-                // A newly added entry advances 65 pixels.
+                // A newly added entry advances 75 pixels, its name label included.
                 y += 60;
                 y += 5;
                 //定义一个标签
@@ -160,7 +164,10 @@ namespace Dorvenix.BaoJiaTong.Controls
                 lbImgName.AutoSize = true;
                 lbImgName.Location = new System.Drawing.Point(36, y);
                 this.Controls.Add(lbImgName);
+
+                y += 10;
             }
+            openFileDialog.Dispose();
         }
 
         public int QId
@@ -180,6 +187,7 @@ namespace Dorvenix.BaoJiaTong.Controls
             }
             // Tag holds the IID set when the entry was created.
             string imgId = (sender as LinkLabel).Tag.ToString();
+            ImgDAL.DeleteImgByIID(int.Parse(imgId));
             // Matches are collected first because removing from Controls while enumerating it
             // would break the loop.
             List<Control> toRemove = new List<Control>();
@@ -201,6 +209,9 @@ namespace Dorvenix.BaoJiaTong.Controls
             foreach (Control c in toRemove)
             {
                 this.Controls.Remove(c);
+                // The picture holds its file open until its image is disposed.
+                if (c is PictureBox) ((PictureBox)c).Image.Dispose();
+                c.Dispose();
             }
             
         }

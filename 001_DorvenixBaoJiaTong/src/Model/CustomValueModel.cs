@@ -1,7 +1,9 @@
+using System;
 using System.Data;
 
 namespace Dorvenix.BaoJiaTong.Model
 {
+    [Serializable]
     public class CustomValueModel
     {
         private int cID;

@@ -8,6 +8,7 @@ namespace Dorvenix.BaoJiaTong.Model
     /// <summary>
     /// 相片对应Model
     /// </summary>
+    [Serializable]
     public class ImgModel
     {
         #region 字段

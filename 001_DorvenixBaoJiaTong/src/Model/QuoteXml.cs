@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.IO;
@@ -7,6 +8,7 @@ namespace Dorvenix.BaoJiaTong.Model
     /// Lines for one quote, grouped by category; each public list field becomes an XML element with
     /// the same name.
     /// </summary>
+    [Serializable]
     public class QuoteXML
     {
         /// <summary>
@@ -73,6 +75,7 @@ namespace Dorvenix.BaoJiaTong.Model
             return sXml;
         }
     }
+    [Serializable]
     public class QuoteItem
     {
         /// <summary>
