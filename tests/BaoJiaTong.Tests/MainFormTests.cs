@@ -79,6 +79,10 @@ namespace BaoJiaTong.Tests
             Assert.Equal("请设置企业名称", ConfigDA.GetConfigInfo().CCompanyName);
             Open();
             Assert.Equal(10, Grid.ColumnCount);
+
+            // An older database's NULL version counts as 0, so the upgrade runs again.
+            AccessHelper.ExecuteNonQuery(" UPDATE GT_Config set CSoftVersion=NULL ");
+            Assert.True(UpdateDataBaseHelper.CompareVersion());
         }
 
         [Fact]

@@ -16,7 +16,8 @@ namespace Dorvenix.BaoJiaTong.DAL
 
         /// <summary>
         /// Returns true when the stored CSoftVersion is below CurrentDataVersion. Only the first
-        /// GT_Config row is read. With no rows, the version counts as 0 and an upgrade is reported.
+        /// GT_Config row is read. With no rows, or a NULL CSoftVersion, the version counts as 0 and
+        /// an upgrade is reported.
         /// </summary>
         public static bool CompareVersion()
         {
@@ -25,7 +26,7 @@ namespace Dorvenix.BaoJiaTong.DAL
             string sql_s = " select * from GT_Config ";
             OleDbDataReader dr = AccessHelper.ExecuteReader(sql_s);
 
-            if (dr.Read() && dr["CSoftVersion"] != null)
+            if (dr.Read() && dr["CSoftVersion"] != DBNull.Value)
             {
                 softVersion = dr["CSoftVersion"].ToString();
             }
