@@ -101,7 +101,7 @@ namespace BaoJiaTong.Tests
             Assert.Equal(30, Grid.Rows.Count);
             Assert.Equal("款34", Grid.Rows[0].Cells[0].Value);
             ((Button)Get<PageTureCtrl>(form, "pageCtrl").Controls.Find("btnNext", true)[0]).PerformClick();
-            Assert.Equal("款1", Grid.Rows[Grid.Rows.Count - 1].Cells[0].Value);
+            Assert.Equal(new[] { "款4", "款3", "款2", "款1" }, Grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
 
             // The quote from three months ago is before the start date; client 乙 (CID 2) has the even ones.
             var clients = Get<ToolStripComboBox>(form, "cbClient");

@@ -202,10 +202,12 @@ namespace Dorvenix.BaoJiaTong.DAL
             List<OleDbParameter> paramList = new List<OleDbParameter>();
             // Access has no OFFSET, so the page is cut out with nested TOP queries. The inner
             // query takes the newest pageSize*pageIndex rows, the middle one reverses them and
-            // keeps the oldest pageSize of those, and the outer query restores newest-first order.
-            // With pageSize 10 and pageIndex 3 it takes the top 30, then rows 21 to 30 of that
-            // set. pageIndex starts at 1.
-            string strSql = " select * from ( select top " + pageSize + " * from ( SELECT top " + pageSize * (pageIndex) + " * FROM GT_Quote " +
+            // keeps the oldest of those that belong to this page (pageSize, or fewer on the last
+            // page, counted with the same filter; at least 1, as Access rejects TOP 0), and the
+            // outer query restores newest-first order. With pageSize 10 and pageIndex 3 it takes
+            // the top 30, then rows 21 to 30 of that set. pageIndex starts at 1.
+            int pageRows = Math.Max(1, Math.Min(pageSize, GetQuoteCount(keyword, cid, startTime, endTime) - pageSize * (pageIndex - 1)));
+            string strSql = " select * from ( select top " + pageRows + " * from ( SELECT top " + pageSize * (pageIndex) + " * FROM GT_Quote " +
                             " where QTime between @startTime and @endTime ";
             // The time parameters go in first because their placeholders come first in the text;
             // the keyword parameters are added after them for the same reason.
@@ -234,7 +236,7 @@ namespace Dorvenix.BaoJiaTong.DAL
                 AddKeywordParams(paramList, keyword);
             }
             // The inner ORDER BY defines which rows TOP keeps, the middle one flips them so TOP
-            // keeps the oldest of them, and the last restores newest-first display.
+            // keeps the oldest pageRows of them, and the last restores newest-first display.
             strSql += "  order by qid desc ) order by qid ) order by qid desc ";
             QuoteModel gTQuote = null;
             OleDbDataReader oDr = AccessHelper.ExecuteReader(strSql, paramList.ToArray());
