@@ -46,8 +46,10 @@ namespace BaoJiaTong.Tests
         public void ErrorsReachTheCaller()
         {
             TestDatabase.Create();
-            Assert.ThrowsAny<Exception>(() => ExecuteSqlHelper.CheckCustomColumnTable());
+            Assert.True(ExecuteSqlHelper.CheckCustomColumnTable());
             Assert.ThrowsAny<Exception>(() => AccessHelper.ExecuteReader(" select * from GT_Missing "));
+            TestDatabase.Create(upgraded: false);
+            Assert.ThrowsAny<Exception>(() => ExecuteSqlHelper.CheckCustomColumnTable());
             AccessHelper.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + TestDatabase.Create() + @"\Missing\BaoJiaTong.mdb";
             Assert.ThrowsAny<Exception>(() => QuoteDA.GetQuoteCount());
         }

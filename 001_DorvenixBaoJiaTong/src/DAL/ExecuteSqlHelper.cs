@@ -10,10 +10,10 @@ namespace Dorvenix.BaoJiaTong.DAL
         /// <returns></returns>
         public static bool CheckCustomColumnTable()
         {
-            // True only when the provider reports affected rows; any exception from the statement
-            // propagates to the caller.
-            string strSQL = " create table testDB ";
-            return AccessHelper.ExecuteNonQuery(strSQL) > 0;
+            // True when the custom column table (GT_CustomColumns) can be read; when it is missing,
+            // the provider's exception propagates to the caller.
+            string strSQL = " select count(*) from GT_CustomColumns ";
+            return AccessHelper.ExecuteScalar(strSQL) != null;
         }
     }
 }
