@@ -59,9 +59,8 @@ namespace Dorvenix.BaoJiaTong.DAL
             OleDbParameter parm = new OleDbParameter("@CCID", OleDbType.Integer, 4);
             parm.Value = CCID;
             int result = AccessHelper.ExecuteNonQuery(safeSql, parm);
-            // Returns true only when exactly one row was deleted, so removing several rows for one
-            // CCID reports false even though they are all gone.
-            return result == 1;
+            // True when at least one row was deleted; a CCID may have a value for many quotes.
+            return result > 0;
         }
         public static bool DeleteCustomValueByQID(int QID)
         {
@@ -69,9 +68,8 @@ namespace Dorvenix.BaoJiaTong.DAL
             OleDbParameter parm = new OleDbParameter("@QID", OleDbType.Integer, 4);
             parm.Value = QID;
             int result = AccessHelper.ExecuteNonQuery(safeSql, parm);
-            // Likewise, a quote with two or more custom values reports false here after the delete
-            // has succeeded.
-            return result == 1;
+            // Likewise true when at least one row was deleted; a quote may have several values.
+            return result > 0;
         }
         #region 取得数据方法
         public static CustomValueModel GetCustomValueByCID(int cID)

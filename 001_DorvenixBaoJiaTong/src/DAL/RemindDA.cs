@@ -57,7 +57,7 @@ namespace Dorvenix.BaoJiaTong.DAL
             string sSql = " select * from gt_remind where mname=@mname ";
             OleDbParameter oParam = new OleDbParameter("@mname", OleDbType.VarChar, 255);
             oParam.Value = mName;
-            return (AccessHelper.ExecuteNonQuery(sSql, oParam) > 0);
+            return (AccessHelper.ExecuteScalar(sSql, oParam) != null);
         }
 
         /// <summary>
