@@ -310,10 +310,10 @@ namespace Dorvenix.BaoJiaTong
         private void SetPageAndGetData()
         {
             // Dates are built as year-month-day with no zero padding, so month 3 gives "-3-", not
-            // "-03-". The range runs from 00:00:00 on the start day to 23:59:00 on the end day.
+            // "-03-". The range runs from 00:00:00 on the start day to 23:59:59 on the end day.
             string time1 = dtpTimeStart.Value.Year + "-" + dtpTimeStart.Value.Month + "-" +
                            dtpTimeStart.Value.Day + " 00:00:00";
-            string time2 = dtpTimeEnd.Value.Year + "-" + dtpTimeEnd.Value.Month + "-" + dtpTimeEnd.Value.Day + " 23:59:00";
+            string time2 = dtpTimeEnd.Value.Year + "-" + dtpTimeEnd.Value.Month + "-" + dtpTimeEnd.Value.Day + " 23:59:59";
             int clientId = 0;
             // Index 0 is the "all" text item, so clientId stays 0. Only other indexes are cast to
             // ClientModel.
@@ -340,7 +340,7 @@ namespace Dorvenix.BaoJiaTong
             // SetPageAndGetData. Otherwise the page count and the page contents disagree.
             string time1 = dtpTimeStart.Value.Year + "-" + dtpTimeStart.Value.Month + "-" +
                            dtpTimeStart.Value.Day + " 00:00:00";
-            string time2 = dtpTimeEnd.Value.Year + "-" + dtpTimeEnd.Value.Month + "-" + dtpTimeEnd.Value.Day + " 23:59:00";
+            string time2 = dtpTimeEnd.Value.Year + "-" + dtpTimeEnd.Value.Month + "-" + dtpTimeEnd.Value.Day + " 23:59:59";
 
             int clientId = 0;
             if (cbClient.SelectedIndex != 0)
