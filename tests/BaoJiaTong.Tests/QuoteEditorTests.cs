@@ -191,6 +191,7 @@ namespace BaoJiaTong.Tests
 
             Set("txtQNumber", "500");
             Set("txtQStyleNo", "K-1");
+            Call(form, "popupClientSelector1_OnClientSelectionChanged", null, new ClientModel { CID = 3, CName = "华美服饰" });
             Line("bgvFabric", 0, "棉布", "", "", "", "5", "2", "", "12.5");
             Call(form, "tsbSave_Click");
             QuoteModel saved = QuoteDA.GetQuoteByQID(1);
@@ -210,14 +211,15 @@ namespace BaoJiaTong.Tests
             Assert.Equal(1, QuoteDA.GetQuoteCount());
             Assert.Equal(saved.QTime, QuoteDA.GetQuoteByQID(1).QTime);
 
-            // Save and add leaves a blank form, whose save and close inserts the next quote.
+            // Save and add leaves a blank form, client included, whose save and close inserts the next quote.
             WithDialogs(() => Call(form, "tsbSaveAndAdd_Click"));
             Assert.Equal("Quote_0", form.Tag);
             Assert.Equal("", Text("txtQName"));
             Assert.Equal(1, Grid("bgvFabric").Rows.Count);
             Set("txtQName", "夹克");
             Call(form, "tsbSaveAndClose_Click");
-            Assert.Equal("夹克", QuoteDA.GetQuoteByQID(2).QName);
+            QuoteModel jacket = QuoteDA.GetQuoteByQID(2);
+            Assert.Equal(new object[] { "夹克", "", 0 }, new object[] { jacket.QName, jacket.QCName, jacket.QCID });
             Assert.True(form.IsDisposed);
         }
 

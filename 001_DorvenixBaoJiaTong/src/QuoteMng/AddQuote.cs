@@ -1419,7 +1419,8 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			base.Tag = "Quote_0";
 			this.Text = "新建报价信息";
 			this.SetDefaultItem();
-			// Every header TextBox except txtQTotal is cleared. txtQTotal is reset to "0" at the
+			// Every header TextBox except txtQTotal is cleared, and the client ID in
+			// txtClientName.Tag goes back to "0" with the name. txtQTotal is reset to "0" at the
 			// end instead, because its handler parses it.
 			foreach (Control control in this.cpBasic.Controls)
 			{
@@ -1428,6 +1429,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 					control.Text = "";
 				}
 			}
+			this.txtClientName.Tag = "0";
 			this.txtQNumber.Text = "0";
 			this.lblTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
 			this.attachmentListMngCtrl1.QID = 0;
