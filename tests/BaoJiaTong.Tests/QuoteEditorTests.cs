@@ -224,6 +224,21 @@ namespace BaoJiaTong.Tests
         }
 
         [Fact]
+        public void DeleteInATemplatesTextBoxesLeavesItsLines()
+        {
+            var detail = new QuoteItemTemplateDetail(null, QuoteItemType.面料类);
+            detail.Show();
+            Call(detail, "AddFabrice", null, new QuoteItem { Name = "棉布" });
+            Call(detail, "AddFabrice", null, new QuoteItem { Name = "里布" });
+            var grid = Get<BaseGridView>(detail, "bgvFabric");
+            detail.ActiveControl = Get<TextBox>(detail, "txtName");
+            Assert.Empty(WithDialogs(() => Call(detail, "QuoteItemTemplateDetail_KeyDown", null, new KeyEventArgs(Keys.Delete))));
+            detail.ActiveControl = grid;
+            Assert.Equal(new[] { "您确定删除吗？", "删除成功" }, WithDialogs(() => Call(detail, "QuoteItemTemplateDetail_KeyDown", null, new KeyEventArgs(Keys.Delete))));
+            Assert.Single(grid.Rows);
+        }
+
+        [Fact]
         public void ACopiedQuoteIsSavedAsANewQuote()
         {
             int source = SavedQuote("衬衫", "棉布");

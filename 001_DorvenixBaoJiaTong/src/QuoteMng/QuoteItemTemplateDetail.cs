@@ -311,7 +311,8 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
         }
 
         /// <summary>
-        /// KeyPreview is on, so these keys reach the form before the grid.
+        /// KeyPreview is on, so these keys reach the form before the grid and the text boxes;
+        /// Delete acts on the grid only while the grid is the active control.
         /// </summary>
         private void QuoteItemTemplateDetail_KeyDown(object sender, KeyEventArgs e)
         {
@@ -324,7 +325,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
                 // Enter saves without closing the form.
                 this.tsbSave_Click(null, null);
             }
-            if (e.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete && ActiveControl == bgvFabric)
             {
                 if (bgvFabric.CurrentRow != null)
                 {
