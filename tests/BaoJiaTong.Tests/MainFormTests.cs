@@ -270,10 +270,12 @@ namespace BaoJiaTong.Tests
             var console = Console.Out;
             Console.SetOut(output);
             List<string> texts;
+            ExportExcelSelectColumn shown = null;
             try
             {
                 texts = WithDialogs(() => Get<ToolStripButton>(form, "tsbExportExcel").PerformClick(), onDialog: dlg =>
                 {
+                    shown = (ExportExcelSelectColumn)dlg;
                     var boxes = Get<GroupBox>(dlg, "gbColumn").Controls.OfType<CheckBox>().ToList();
                     boxes.ForEach(b => b.Checked = false);
                     Call(dlg, "btnExport_Click");
@@ -281,6 +283,8 @@ namespace BaoJiaTong.Tests
                     boxes[5].Checked = true;
                     Call(dlg, "btnExport_Click");
                 });
+                // An export that ends after its window was closed leaves nothing to show or close.
+                shown.StartExport();
             }
             finally
             {
@@ -288,7 +292,7 @@ namespace BaoJiaTong.Tests
             }
 
             Assert.Equal(new[] { "您至少需要勾选一列！" }, texts);
-            var lines = File.ReadAllLines(output.ToString().Trim().Split('\n').Last().Trim());
+            var lines = File.ReadAllLines(output.ToString().Trim().Split('\n').First().Trim());
             Assert.Equal("报价单列表", lines[0].Split('\t')[0]);
             Assert.Equal("名称\t总成本", lines[1]);
             Assert.Equal(new[] { "夹克\t0.00", "衬衫\t0.00" }, lines.Skip(2));

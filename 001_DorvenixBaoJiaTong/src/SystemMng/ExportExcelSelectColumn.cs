@@ -127,7 +127,8 @@ namespace Dorvenix.BaoJiaTong.SystemMng
         public void StartExport()
         {
             // This runs on the worker thread, so closing and the message go through Invoke. The
-            // form closes whether the export succeeds or fails.
+            // form closes whether the export succeeds or fails; once the user has closed it, its
+            // handle is gone and there is nothing left to show or close.
             try
             {
                 ExportToExcelHelper helper = new ExportToExcelHelper();
@@ -140,6 +141,10 @@ namespace Dorvenix.BaoJiaTong.SystemMng
             }
             catch (Exception ex)
             {
+                if (!this.IsHandleCreated)
+                {
+                    return;
+                }
                 this.Invoke((Action)(() => MessageBox.Show("抱歉，导出失败！\n\n请确认您的计算是否已成功安装微软的office，谢谢！\n\n微软仅支持 正版、完整版的微软office！\n\n若您的不是，微软将不允许导出！", "导出提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation)));
                 this.Invoke((Action)Close);
             }
