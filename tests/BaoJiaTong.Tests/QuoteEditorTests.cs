@@ -239,6 +239,19 @@ namespace BaoJiaTong.Tests
         }
 
         [Fact]
+        public void TheDosageControlJoinsTheAmountWithTheUnitSet()
+        {
+            DicInfoDA.AddDic(new DicModel { DType = 1, DName = "米", DRemark = "" });
+            DicInfoDA.AddDic(new DicModel { DType = 1, DName = "码", DRemark = "" });
+            var host = new Form();
+            var dosage = new DosageAndUnitCtr();
+            host.Controls.Add(dosage);
+            host.Show();
+            dosage.DosageUnitText = "2 码";
+            Assert.Equal("2 码", dosage.GetDosageUnitText);
+        }
+
+        [Fact]
         public void ACopiedQuoteIsSavedAsANewQuote()
         {
             int source = SavedQuote("衬衫", "棉布");

@@ -41,7 +41,7 @@ namespace Dorvenix.BaoJiaTong.Controls
             this.cbDosage.Size = new System.Drawing.Size(49, 20);
             this.cbDosage.TabIndex = 8;
             this.cbDosage.SelectedIndexChanged += new System.EventHandler(this.cbDosage_SelectedIndexChanged);
-            this.cbDosage.SelectionChangeCommitted += new System.EventHandler(this.txtDosage_TextChanged);
+            this.cbDosage.SelectedIndexChanged += new System.EventHandler(this.txtDosage_TextChanged);
             this.cbDosage.TextChanged += new System.EventHandler(this.cbDosage_TextChanged);
             // 
             // txtDosage

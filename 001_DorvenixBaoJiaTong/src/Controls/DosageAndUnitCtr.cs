@@ -57,7 +57,8 @@ namespace Dorvenix.BaoJiaTong.Controls
         /// <summary>
         /// Expects "amount unit" split at spaces, e.g. "1.5 m" gives amount "1.5" and unit "m";
         /// parts after the second are ignored. The change event raised by setting the amount
-        /// carries the unit shown before temp[1] is applied.
+        /// carries the unit shown before temp[1] is applied; a different unit raises it again
+        /// with that unit.
         /// </summary>
         public string  DosageUnitText
         {
@@ -115,8 +116,8 @@ namespace Dorvenix.BaoJiaTong.Controls
         /// <param name="e"></param>
         private void txtDosage_TextChanged(object sender, EventArgs e)
         {
-            // Also wired to the unit box's SelectionChangeCommitted, so a user-picked unit
-            // rebuilds "amount unit" too.
+            // Also wired to the unit box's SelectedIndexChanged, which comes after the box shows
+            // the new unit, so a picked or set unit rebuilds "amount unit" too.
             GetDosageUnitText = this.txtDosage.Text + " " + this.cbDosage.Text;
         }
 
