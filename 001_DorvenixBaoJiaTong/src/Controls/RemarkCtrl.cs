@@ -68,7 +68,10 @@ namespace Dorvenix.BaoJiaTong.Controls
             // A row index of -1 is the header row, which has no note.
             if (e.RowIndex != -1)
             {
-                new RemarkAdd(this.bgvSource.Rows[e.RowIndex].Tag as RemarkModel).ShowDialog();
+                using (RemarkAdd add = new RemarkAdd(this.bgvSource.Rows[e.RowIndex].Tag as RemarkModel))
+                {
+                    add.ShowDialog();
+                }
             }
         }
 
@@ -236,8 +239,10 @@ namespace Dorvenix.BaoJiaTong.Controls
         {
             if (this.bgvSource.CurrentRow != null)
             {
-                RemarkAdd add = new RemarkAdd(this.bgvSource.CurrentRow.Tag as RemarkModel);
-                add.ShowDialog();
+                using (RemarkAdd add = new RemarkAdd(this.bgvSource.CurrentRow.Tag as RemarkModel))
+                {
+                    add.ShowDialog();
+                }
             }
             else
             {

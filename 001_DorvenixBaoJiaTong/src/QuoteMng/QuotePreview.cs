@@ -244,8 +244,10 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 
         private void toolStripButtonOption_Click(object sender, EventArgs e)
         {
-            SystemMng.CompanySetForm form = new SystemMng.CompanySetForm("print");
-            form.ShowDialog();
+            using (SystemMng.CompanySetForm form = new SystemMng.CompanySetForm("print"))
+            {
+                form.ShowDialog();
+            }
         }
 
         #region 页码导航部分的代码, 第一页、前一页、页码标签、下一页、尾页
@@ -316,8 +318,10 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
         //设置打印的列
         private void tsbSettingColumn_Click(object sender, EventArgs e)
         {
-            SystemMng.SetQuotePrintColumn sform = new SystemMng.SetQuotePrintColumn();
-            sform.ShowDialog();
+            using (SystemMng.SetQuotePrintColumn sform = new SystemMng.SetQuotePrintColumn())
+            {
+                sform.ShowDialog();
+            }
         }
 
         protected override void Dispose(bool disposing)
