@@ -191,6 +191,7 @@ namespace BaoJiaTong.Tests
 
             Set("txtQNumber", "500");
             Set("txtQStyleNo", "K-1");
+            Call(form, "popupClientSelector1_OnClientSelectionChanged", null, new ClientModel { CID = 3, CName = "华美服饰" });
             Line("bgvFabric", 0, "棉布", "", "", "", "5", "2", "", "12.5");
             Call(form, "tsbSave_Click");
             QuoteModel saved = QuoteDA.GetQuoteByQID(1);
@@ -210,15 +211,44 @@ namespace BaoJiaTong.Tests
             Assert.Equal(1, QuoteDA.GetQuoteCount());
             Assert.Equal(saved.QTime, QuoteDA.GetQuoteByQID(1).QTime);
 
-            // Save and add leaves a blank form, whose save and close inserts the next quote.
+            // Save and add leaves a blank form, client included, whose save and close inserts the next quote.
             WithDialogs(() => Call(form, "tsbSaveAndAdd_Click"));
             Assert.Equal("Quote_0", form.Tag);
             Assert.Equal("", Text("txtQName"));
             Assert.Equal(1, Grid("bgvFabric").Rows.Count);
             Set("txtQName", "夹克");
             Call(form, "tsbSaveAndClose_Click");
-            Assert.Equal("夹克", QuoteDA.GetQuoteByQID(2).QName);
+            QuoteModel jacket = QuoteDA.GetQuoteByQID(2);
+            Assert.Equal(new object[] { "夹克", "", 0 }, new object[] { jacket.QName, jacket.QCName, jacket.QCID });
             Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void DeleteInATemplatesTextBoxesLeavesItsLines()
+        {
+            var detail = new QuoteItemTemplateDetail(null, QuoteItemType.面料类);
+            detail.Show();
+            Call(detail, "AddFabrice", null, new QuoteItem { Name = "棉布" });
+            Call(detail, "AddFabrice", null, new QuoteItem { Name = "里布" });
+            var grid = Get<BaseGridView>(detail, "bgvFabric");
+            detail.ActiveControl = Get<TextBox>(detail, "txtName");
+            Assert.Empty(WithDialogs(() => Call(detail, "QuoteItemTemplateDetail_KeyDown", null, new KeyEventArgs(Keys.Delete))));
+            detail.ActiveControl = grid;
+            Assert.Equal(new[] { "您确定删除吗？", "删除成功" }, WithDialogs(() => Call(detail, "QuoteItemTemplateDetail_KeyDown", null, new KeyEventArgs(Keys.Delete))));
+            Assert.Single(grid.Rows);
+        }
+
+        [Fact]
+        public void TheDosageControlJoinsTheAmountWithTheUnitSet()
+        {
+            DicInfoDA.AddDic(new DicModel { DType = 1, DName = "米", DRemark = "" });
+            DicInfoDA.AddDic(new DicModel { DType = 1, DName = "码", DRemark = "" });
+            var host = new Form();
+            var dosage = new DosageAndUnitCtr();
+            host.Controls.Add(dosage);
+            host.Show();
+            dosage.DosageUnitText = "2 码";
+            Assert.Equal("2 码", dosage.GetDosageUnitText);
         }
 
         [Fact]
