@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
@@ -212,6 +213,55 @@ namespace BaoJiaTong.Tests
                 Assert.Equal("杭州锦绣服饰有限公司", footer.CompanyName);
                 Assert.Contains("TEL：0571-88886666", footer.Address);
             }
+        }
+
+        /// <summary>A one-column table of 20 high rows, the row at tall as high as given (a long specification).</summary>
+        private static PrintBlockTable Table(int tall, int rows, float height = 550)
+        {
+            PrintBlockTable table = new PrintBlockTable(1, "") { IsShowCaption = false };
+            table.Width = 200;
+            for (int i = 0; i < rows; i++)
+            {
+                PrintGridRow row = new PrintGridRow { RowIndex = i, RowHeight = i == tall ? height : 20 };
+                row.AddCell(0, table.DefaultCellStyle, "府绸");
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+
+        /// <summary>Prints the table on 300 high pages until it is done (8 pages at most); returns
+        /// the offset each page ends at.</summary>
+        private static float[] PrintPages(PrintBlockTable table, out Bitmap first)
+        {
+            first = new Bitmap(200, 300);
+            var ends = new List<float>();
+            bool more = true;
+            for (int i = 0; more && i < 8; i++)
+            {
+                using (Bitmap other = new Bitmap(200, 300))
+                using (Graphics g = Graphics.FromImage(i == 0 ? first : other))
+                {
+                    g.Clear(Color.White);
+                    float offset = 0;
+                    table.Print(g, new RectangleF(0, 0, 200, 300), ref offset, out more);
+                    ends.Add(offset);
+                }
+            }
+            return ends.ToArray();
+        }
+
+        [Fact]
+        public void RowTallerThanAPageIsPrintedInSlicesAndTheRowsAfterItFollow()
+        {
+            // Page 1: header, a row and the first 260 of the tall row, drawn; page 2: header and
+            // 280 more; page 3: header, the last 10, 13 rows; page 4: header, 2 rows.
+            Bitmap first;
+            Assert.Equal(new float[] { 300, 300, 290, 60 }, PrintPages(Table(1, 17), out first));
+            Assert.True(Enumerable.Range(50, 240).All(y => first.GetPixel(0, y).R < 128));
+            // As the first row it starts at a page's top instead of asking for pages without end;
+            // a row too high for a page below the header is cut as well.
+            Assert.Equal(new float[] { 300, 290, 60 }, PrintPages(Table(0, 3), out first));
+            Assert.Equal(new float[] { 300, 70 }, PrintPages(Table(1, 3, 290), out first));
         }
 
         [Fact]

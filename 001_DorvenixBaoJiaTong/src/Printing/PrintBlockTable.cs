@@ -61,8 +61,9 @@ namespace Dorvenix.BaoJiaTong.Printing
         }
 
         /// <summary>
-        /// Builds a sample table. It needs at least 4 rows and 4 columns, because it indexes
-        /// Cells[3] and Rows[nRows - 4].
+        /// Builds a sample table. It needs at least 5 rows and 4 columns, because it indexes
+        /// Cells[3] of Rows[1], which must lie above the rows from Rows[nRows - 3] on that lose a
+        /// cell.
         /// </summary>
         public PrintBlockTable(int nRows, int nColumns, string sCaption)
         {
@@ -167,8 +168,9 @@ namespace Dorvenix.BaoJiaTong.Printing
             {
                 // Caption, column headers and the first row must fit together on the starting
                 // page. If they do not, a new page is requested with no state moved, so the whole
-                // call repeats on the next page.
-                if (pageBounds.Bottom - m_OffsetY < this.MinTitleHeight)
+                // call repeats on the next page; at the page top no page has more room, so the
+                // table starts there (a first row taller than a page is then cut into slices).
+                if (pageBounds.Bottom - m_OffsetY < this.MinTitleHeight && m_OffsetY > pageBounds.Top)
                 {
                     hasMorpage = true;
                     return;
@@ -190,12 +192,12 @@ namespace Dorvenix.BaoJiaTong.Printing
             while (_CurrentRowIndex < this.Rows.Count)
             {
                 PrintGridRow row = this.Rows[_CurrentRowIndex];
-                // A row taller than a full page is drawn once into a bitmap the width of the
-                // table. Its height is then handed out page by page, with _CurrentRowPos recording
-                // how much has already been placed.
-                if (row.RowHeight > pageBounds.Height && (this._CurrentRowPos < row.RowHeight))
+                // A row taller than a full page (less the column headers repeated on it) is drawn
+                // once into a bitmap the width of the table. Its height is then handed out page by
+                // page, with _CurrentRowPos recording how much has already been placed.
+                if (row.RowHeight > pageBounds.Height - (this.IsShowColumnHeader ? this.ColumnHeaderHeight : 0) && (this._CurrentRowPos < row.RowHeight))
                 {
-                    using (Bitmap img = new Bitmap(Width, RowHeight + 1))
+                    using (Bitmap img = new Bitmap(Width, (int)row.RowHeight + 1))
                     {
                         Graphics imgG = Graphics.FromImage(img);
                         RectangleF rowRect = new RectangleF(0, 0, this.Width, row.RowHeight);
@@ -203,7 +205,6 @@ namespace Dorvenix.BaoJiaTong.Printing
                         foreach (PrintGridCell cell in row.Cells)
                         {
                             RectangleF cellRect = new RectangleF(rowRect.Left + this.Columns[cell.ColumnIndex].Left, 0, cell.Width, this.GetCellHeight(cell));
-                            imgG.DrawRectangle(Pens.Black, cellRect.Left, cellRect.Top, cellRect.Width, cellRect.Height);
                             if (cell.Style.BakcColor != Color.White)
                             {
                                 using (Brush bgBrush = new SolidBrush(cell.Style.BakcColor))
@@ -211,12 +212,13 @@ namespace Dorvenix.BaoJiaTong.Printing
                                     imgG.FillRectangle(bgBrush, cellRect);
                                 }
                             }
+                            imgG.DrawRectangle(Pens.Black, cellRect.Left, cellRect.Top, cellRect.Width, cellRect.Height);
                             DrawCellContent(cell, imgG, cellRect);
                         }
                         while (this._CurrentRowPos < row.RowHeight)
                         {
                             float dh = row.RowHeight - _CurrentRowPos;
-                            if (dh > pageBounds.Height)
+                            if (dh > pageBounds.Bottom - m_OffsetY)
                             {
                                 // The slice is capped at the room left on this page. Example: 4000
                                 // of a row still to place, offset 300 and bottom 1100, gives an
@@ -224,18 +226,21 @@ namespace Dorvenix.BaoJiaTong.Printing
                                 dh = pageBounds.Bottom - m_OffsetY;
                             }
                             RectangleF rctF = new RectangleF(0, _CurrentRowPos, rowRect.Width, dh);
+                            g.DrawImage(img, new RectangleF(pageBounds.Left, m_OffsetY, rowRect.Width, dh), rctF, GraphicsUnit.Pixel);
                             m_OffsetY += dh;
                             _CurrentRowPos += dh;
-                            // Exact equality with the page bottom is the signal that this page is
-                            // full. The row index does not move, so the same row resumes on the
-                            // next page.
-                            if (m_OffsetY == pageBounds.Bottom)
+                            // A part of the row still left means this page is full, as the slice
+                            // took all the room left. The row index does not move, so the same row
+                            // resumes on the next page.
+                            if (_CurrentRowPos < row.RowHeight)
                             {
                                 hasMorpage = true;
                                 _CurrentPageIndex++;
+                                imgG.Dispose();
                                 return;
                             }
                         }
+                        _CurrentRowPos = 0;
                         imgG.Dispose();
                     }
                 }
@@ -250,7 +255,6 @@ namespace Dorvenix.BaoJiaTong.Printing
                     foreach (PrintGridCell cell in row.Cells)
                     {
                         RectangleF cellRect = new RectangleF(pageBounds.Left + this.Columns[cell.ColumnIndex].Left, m_OffsetY, cell.Width, this.GetCellHeight(cell));
-                        g.DrawRectangle(Pens.Black, cellRect.Left, cellRect.Top, cellRect.Width, cellRect.Height);
                         if (cell.Style.BakcColor != Color.White)
                         {
                             using (Brush bgBrush = new SolidBrush(cell.Style.BakcColor))
@@ -258,13 +262,15 @@ namespace Dorvenix.BaoJiaTong.Printing
                                 g.FillRectangle(bgBrush, cellRect);
                             }
                         }
+                        g.DrawRectangle(Pens.Black, cellRect.Left, cellRect.Top, cellRect.Width, cellRect.Height);
                         DrawCellContent(cell, g, cellRect);
                     }
+                    // The offset moves by this row's own height even for cells that span rows. A
+                    // spanned cell is drawn once, at its full multi-row height, from its first
+                    // row, and the rows under it simply advance. An oversized row has already
+                    // moved it by its slices.
+                    m_OffsetY += row.RowHeight;
                 }
-                // The offset moves by this row's own height even for cells that span rows. A
-                // spanned cell is drawn once, at its full multi-row height, from its first row,
-                // and the rows under it simply advance.
-                m_OffsetY += row.RowHeight;
                 _CurrentRowIndex++;
             }
 
@@ -305,6 +311,7 @@ namespace Dorvenix.BaoJiaTong.Printing
                     {
                         CenterText(g, oCell.Value, font, ForeBrush, rctF);
                     }
+                    sft.Dispose();
                     if (gotored)
                     {
                         ForeBrush.Dispose();
@@ -392,6 +399,7 @@ namespace Dorvenix.BaoJiaTong.Printing
                 {
                     CenterText(g, Caption, font, ForeBrush, caption);
                 }
+                sft.Dispose();
                 if (gotored)
                 {
                     ForeBrush.Dispose();
