@@ -256,6 +256,7 @@ namespace Dorvenix.BaoJiaTong.BLL
                 m_Doc.Add(itextimage);
 
                 scaledGraphics.Dispose();
+                scaledImage.Dispose();
                 bmpG.Dispose();
                 bmp.Dispose();
             }

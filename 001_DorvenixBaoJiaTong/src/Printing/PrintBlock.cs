@@ -74,7 +74,6 @@ namespace Dorvenix.BaoJiaTong.Printing
 
         public virtual void Reset()
         {
-            MessageBox.Show("reset");
         }
 
 

@@ -86,7 +86,7 @@ namespace Dorvenix.BaoJiaTong.Printing
                 // Each item rectangle spans the full section width even when it starts at the
                 // middle.
                 RectangleF oItemRect = new RectangleF(esX,
-                    pageBounds.Y + m_OffsetY, sectionRect.Width, GetItemHeight(g));
+                    m_OffsetY, sectionRect.Width, GetItemHeight(g));
 
                 DrawItem(Fields[i], g, oItemRect);
                 if (i % 2 != 0)
@@ -104,7 +104,7 @@ namespace Dorvenix.BaoJiaTong.Printing
             if (Fields.Count > 0)
             {
                 m_OffsetY += 5;
-                g.DrawLine(m_penNarrow, sectionRect.X, pageBounds.Y + m_OffsetY, sectionRect.Right, pageBounds.Y + m_OffsetY);
+                g.DrawLine(m_penNarrow, sectionRect.X, m_OffsetY, sectionRect.Right, m_OffsetY);
             }
         }
         private void DrawFields(Graphics g, RectangleF pageBounds, ref float m_OffsetY)
@@ -122,7 +122,7 @@ namespace Dorvenix.BaoJiaTong.Printing
         //============================================================
         private float GetTitleHeight(Graphics g)
         {
-            return g.MeasureString(this.Title, m_fntField).Height + 5;
+            return g.MeasureString(this.Title, m_fntTitle).Height + 5;
         }
 
         //============================================================
@@ -138,14 +138,15 @@ namespace Dorvenix.BaoJiaTong.Printing
         }
 
         //============================================================
-        // <T>Gets the height required to render this entire block.</T>
+        // <T>Gets the height required to render this entire block: what DrawTitle moves the
+        // offset by, the title box, one item height per row of two fields and 5 for the rule.</T>
         //
         // @param g The graphics object to use for size calculations.
         //============================================================
         public float GetTotalHeight(Graphics g)
         {
-            return GetTitleHeight(g);
-
+            float h = GetTitleHeight(g) + 20 + (Fields.Count + 1) / 2 * GetItemHeight(g);
+            return Fields.Count > 0 ? h + 5 : h;
         }
     }
 
