@@ -42,7 +42,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
         {
             // Every date up to the end of today, written as MainForm writes its range.
             DateTime now = DateTime.Now;
-            string endTime = now.Year + "-" + now.Month + "-" + now.Day + " 23:59:00";
+            string endTime = now.Year + "-" + now.Month + "-" + now.Day + " 23:59:59";
             List<QuoteModel> list = QuoteDA.GetAllQuotes(txtKeyword.Text.Trim(), 0, pageSize, 1, "1900-1-1 00:00:00", endTime);
             bgvSource.Rows.Clear();
             if (list.Count > 0)

@@ -147,7 +147,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             }
             if (CustomColumnDA.DeleteCustomColumnByCID(model.CID))
             {
-                // Its result is true only when exactly one value was deleted, so it is not read.
+                // Its result is false when the column had no values, so it is not read.
                 CustomValueDA.DeleteCustomValueByCCID(model.CID);
                 bgvSource.Rows.Remove(bgvSource.SelectedRows[0]);
                 MessageBox.Show("删除成功", "删除提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
