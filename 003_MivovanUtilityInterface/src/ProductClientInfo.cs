@@ -46,8 +46,7 @@ namespace Mivovan.Utility.Interface
         /// <returns></returns>
         public string GetKey()
         {
-            string strKey = "";
-            strKey = this.MachineName + this.OSVersion +
+            string strKey = this.MachineName + this.OSVersion +
                 this.ProductID + this.ProductName + this.ProductVersion + this.LicsenceID;
             strKey = Utils.EncryptByMD5(strKey);
             return strKey;

@@ -12,7 +12,7 @@ namespace Mivovan.Utility.Interface
         public static bool PostReport(ProductClientInfo oInfo)
         {
             string strProductMonitorUrl = "http://reports.example/ClientHTTP/ReceiveReport";
-            System.Text.StringBuilder sbParam = new System.Text.StringBuilder();
+            StringBuilder sbParam = new StringBuilder();
             sbParam.Append(string.Format("MachineName={0}", System.Net.WebUtility.UrlEncode(oInfo.MachineName)));
             sbParam.Append(string.Format("&OSVersion={0}", System.Net.WebUtility.UrlEncode(oInfo.OSVersion)));
             sbParam.Append(string.Format("&ProductID={0}", System.Net.WebUtility.UrlEncode(oInfo.ProductID)));
