@@ -55,7 +55,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
             // The new page always becomes the selected one.
             this.SelectedIndex = this.TabPages.Count - 1;
         }
-        public TestTabCtrl(System.ComponentModel.IContainer container)
+        public TestTabCtrl(IContainer container)
         {
             //需要这句代码来记录组件变化
             container.Add(this);
@@ -287,7 +287,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
                 do
                 {
                     oNewEvent = oEvent;
-                    System.Delegate d = Delegate.Combine(oNewEvent, value);
+                    Delegate d = Delegate.Combine(oNewEvent, value);
                     // The delegate is swapped lock-free. If another thread changed the field
                     // between the read and the swap, CompareExchange returns that newer value and
                     // the loop retries the combine on it.
@@ -301,7 +301,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
                 do
                 {
                     oNewEvent = oEvent;
-                    System.Delegate d = Delegate.Remove(oNewEvent, value);
+                    Delegate d = Delegate.Remove(oNewEvent, value);
                     oEvent = System.Threading.Interlocked.CompareExchange(ref m_onTabRemoving, d as TabRemoving, oNewEvent);
                 } while (oEvent != oNewEvent);
             }
@@ -315,7 +315,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
                 do
                 {
                     oNewEvent = oEvent;
-                    System.Delegate d = Delegate.Combine(oNewEvent, value);
+                    Delegate d = Delegate.Combine(oNewEvent, value);
                     oEvent = System.Threading.Interlocked.CompareExchange(ref m_onTabRemoved, d as TabRemoved, oNewEvent);
                 } while (oEvent != oNewEvent);
             }
@@ -326,7 +326,7 @@ namespace Dorvenix.BaoJiaTong.CommonLib.Controls
                 do
                 {
                     oNewEvent = oEvent;
-                    System.Delegate d = Delegate.Remove(oNewEvent, value);
+                    Delegate d = Delegate.Remove(oNewEvent, value);
                     oEvent = System.Threading.Interlocked.CompareExchange(ref m_onTabRemoved, d as TabRemoved, oNewEvent);
                 } while (oEvent != oNewEvent);
             }
