@@ -138,23 +138,23 @@ namespace Dorvenix.BaoJiaTong.DAL
             string sql = "SELECT  * FROM GT_Client WHERE CID=@CID";
             OleDbParameter pms = new OleDbParameter("@CID", OleDbType.Integer, 4);
             pms.Value = cID;
-            OleDbDataReader sReader = AccessHelper.ExecuteReader(sql, pms);//开始执行
+            OleDbDataReader oReader = AccessHelper.ExecuteReader(sql, pms);//开始执行
 
             // Stays null when no row matches, so callers get null for an unknown CID.
-            ClientModel sClientStation = null;
-            if (sReader.Read())
+            ClientModel oClient = null;
+            if (oReader.Read())
             {
-                sClientStation = ClientModel.FromReader(sReader);
+                oClient = ClientModel.FromReader(oReader);
             }
 
-            if (sReader != null || !sReader.IsClosed)
+            if (oReader != null || !oReader.IsClosed)
             {
-                sReader.Close();
-                sReader.Dispose();
+                oReader.Close();
+                oReader.Dispose();
 
             }
 
-            return sClientStation;
+            return oClient;
         }
 
 
@@ -166,7 +166,7 @@ namespace Dorvenix.BaoJiaTong.DAL
         /// <returns>客户管理信息列表</returns>
         public static List<ClientModel> GetClientsByKeyword(string keyword)
         {
-            List<ClientModel> sClientStations = new List<ClientModel>();
+            List<ClientModel> oClients = new List<ClientModel>();
             // The "1=1" condition lets the keyword filter be appended with "and" whether or not it
             // is used.
             string sql = " SELECT * FROM GT_Client where 1=1  ";
@@ -187,25 +187,25 @@ namespace Dorvenix.BaoJiaTong.DAL
             // Newest clients come first.
             sql += " order by cid desc ";
             // The list is empty, not null, when nothing matches.
-            ClientModel sClientStation = null;
+            ClientModel oClient = null;
 
             //开始执行
-            OleDbDataReader sReader = AccessHelper.ExecuteReader(sql, pms.ToArray());
-            while (sReader.Read())
+            OleDbDataReader oReader = AccessHelper.ExecuteReader(sql, pms.ToArray());
+            while (oReader.Read())
             {
-                sClientStation = ClientModel.FromReader(sReader);
-                sClientStations.Add(sClientStation);
+                oClient = ClientModel.FromReader(oReader);
+                oClients.Add(oClient);
             }
 
 
-            if (sReader != null || !sReader.IsClosed)
+            if (oReader != null || !oReader.IsClosed)
             {
-                sReader.Close();
-                sReader.Dispose();
+                oReader.Close();
+                oReader.Dispose();
 
             }
 
-            return sClientStations;
+            return oClients;
         }
 
 
@@ -216,31 +216,31 @@ namespace Dorvenix.BaoJiaTong.DAL
         /// <returns>客户编辑信息</returns>
         public static List<ClientModel> GetClientNameAndClientID()
         {
-            List<ClientModel> sClientStations = new List<ClientModel>();
+            List<ClientModel> oClients = new List<ClientModel>();
             // Only cid and CName are selected, so the model is filled field by field here and
             // every other property keeps its default.
             string sql = " select cid,CName from GT_Client order by CID desc ";
             //开始执行
-            OleDbDataReader sReader = AccessHelper.ExecuteReader(sql);
-            while (sReader.Read())
+            OleDbDataReader oReader = AccessHelper.ExecuteReader(sql);
+            while (oReader.Read())
             {
-                ClientModel sClientStation = new ClientModel();
+                ClientModel oClient = new ClientModel();
                 // The cid value is converted through its text form with int.Parse.
-                sClientStation.CID = int.Parse(sReader["cid"].ToString());
+                oClient.CID = int.Parse(oReader["cid"].ToString());
                 
-                sClientStation.CName = sReader["CName"].ToString();
+                oClient.CName = oReader["CName"].ToString();
                 
-                sClientStations.Add(sClientStation);
+                oClients.Add(oClient);
             }
            
-                if (sReader != null || !sReader.IsClosed)
+                if (oReader != null || !oReader.IsClosed)
                 {
-                    sReader.Close();
-                    sReader.Dispose();
+                    oReader.Close();
+                    oReader.Dispose();
 
                 }
            
-            return sClientStations;
+            return oClients;
         }
 
         //获取CID的最大编号
@@ -252,25 +252,25 @@ namespace Dorvenix.BaoJiaTong.DAL
         {
             // Taking the first row in descending CID order gives the largest CID.
             string sql = " select top 1 * from GT_Client order by CID desc ";
-            OleDbDataReader sReader = AccessHelper.ExecuteReader(sql);
-            ClientModel sClientStation = null;
-            if (sReader.Read())
+            OleDbDataReader oReader = AccessHelper.ExecuteReader(sql);
+            ClientModel oClient = null;
+            if (oReader.Read())
             {
-                sClientStation = ClientModel.FromReader(sReader);
+                oClient = ClientModel.FromReader(oReader);
             }
             
-                if (sReader != null || !sReader.IsClosed)
+                if (oReader != null || !oReader.IsClosed)
                 {
-                    sReader.Close();
-                    sReader.Dispose();
+                    oReader.Close();
+                    oReader.Dispose();
 
                 }
             // An empty table yields 0.
-            if (sClientStation == null)
+            if (oClient == null)
             {
                 return 0;
             }
-            return sClientStation.CID;
+            return oClient.CID;
         }
     }
 }

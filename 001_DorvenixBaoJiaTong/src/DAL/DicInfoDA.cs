@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Linq;
 using Dorvenix.BaoJiaTong.Model;
-using DbType = System.Data.DbType;
 
 namespace Dorvenix.BaoJiaTong.DAL
 {
@@ -221,11 +220,11 @@ namespace Dorvenix.BaoJiaTong.DAL
 
             OleDbDataReader reader = AccessHelper.ExecuteReader(sql);
 
-            DicModel m = null;
+            DicModel dmodel = null;
 
             if (reader.Read())
             {
-                m = DicModel.FromReader(reader);
+                dmodel = DicModel.FromReader(reader);
             }
 
             if (reader != null && !reader.IsClosed)
@@ -237,13 +236,13 @@ namespace Dorvenix.BaoJiaTong.DAL
             }
 
             // An empty table gives 0, so a caller adding one to this gets 1 for the first record.
-            if (m==null)
+            if (dmodel==null)
             {
                 return 0;
             }
             else
             {
-                return m.Did;
+                return dmodel.Did;
             }
 
           

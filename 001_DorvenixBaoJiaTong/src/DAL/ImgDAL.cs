@@ -50,9 +50,9 @@ namespace Dorvenix.BaoJiaTong.DAL
         public static bool DeleteImgByIID(int iID)
         {
             string sql = "DELETE FROM GT_Img WHERE IID=@IID";
-            OleDbParameter OleDbParameters0 = new OleDbParameter("@IID", OleDbType.Integer, 4);
-            OleDbParameters0.Value = iID;
-            int count = AccessHelper.ExecuteNonQuery(sql, OleDbParameters0);
+            OleDbParameter oleDbParameter = new OleDbParameter("@IID", OleDbType.Integer, 4);
+            oleDbParameter.Value = iID;
+            int count = AccessHelper.ExecuteNonQuery(sql, oleDbParameter);
             // Any count other than exactly one, including zero for a missing IID, reports failure.
             return count == 1;
         }
@@ -68,9 +68,9 @@ namespace Dorvenix.BaoJiaTong.DAL
         {
             string sql = "SELECT * FROM GT_Img WHERE IID=@IID";
             ImgModel gT_Img = null;
-            OleDbParameter OleDbParameters0 = new OleDbParameter("@IID", OleDbType.Integer, 4);
-            OleDbParameters0.Value = iID;
-            OleDbDataReader dr = AccessHelper.ExecuteReader(sql, OleDbParameters0);
+            OleDbParameter oleDbParameter = new OleDbParameter("@IID", OleDbType.Integer, 4);
+            oleDbParameter.Value = iID;
+            OleDbDataReader dr = AccessHelper.ExecuteReader(sql, oleDbParameter);
             // Only the first matching row is read; null is returned when no row has this IID.
             if (dr.Read())
             {
@@ -96,9 +96,9 @@ namespace Dorvenix.BaoJiaTong.DAL
         {
             string sql = "SELECT * FROM GT_Img WHERE Imd5=@Imd5";
             ImgModel gT_Img = null;
-            OleDbParameter OleDbParameters0 = new OleDbParameter("@Imd5", OleDbType.VarChar, 255);
-            OleDbParameters0.Value = md5;
-            OleDbDataReader dr = AccessHelper.ExecuteReader(sql, OleDbParameters0);
+            OleDbParameter oleDbParameter = new OleDbParameter("@Imd5", OleDbType.VarChar, 255);
+            oleDbParameter.Value = md5;
+            OleDbDataReader dr = AccessHelper.ExecuteReader(sql, oleDbParameter);
             if (dr.Read())
             {
                 gT_Img = ImgModel.FromReader(dr);
@@ -179,12 +179,12 @@ namespace Dorvenix.BaoJiaTong.DAL
         public static int GetImgCountByMD5(string md5)
         {
             string sql = " SELECT count(*) FROM GT_Img WHERE Imd5=@Imd5 ";
-            OleDbParameter OleDbParameters0 = new OleDbParameter("@Imd5", OleDbType.VarChar, 255);
+            OleDbParameter oleDbParameter = new OleDbParameter("@Imd5", OleDbType.VarChar, 255);
             // A null checksum is sent as DBNull; "=" never matches NULL in SQL, so the count is
             // then 0.
-            OleDbParameters0.Value = (object)md5 ?? DBNull.Value;
+            oleDbParameter.Value = (object)md5 ?? DBNull.Value;
 
-            return Convert.ToInt32(AccessHelper.ExecuteScalar(sql, OleDbParameters0));
+            return Convert.ToInt32(AccessHelper.ExecuteScalar(sql, oleDbParameter));
         }
         #endregion
 

@@ -103,17 +103,17 @@ namespace Dorvenix.BaoJiaTong.DAL
             OleDbParameter myPara = new OleDbParameter("@RId", OleDbType.Integer, 4);
             myPara.Value = rId;
             OleDbDataReader reader = AccessHelper.ExecuteReader(sqltext, myPara);
-            RemarkModel oObj = null;
+            RemarkModel oRemark = null;
             if (reader.Read())
             {
-                oObj = RemarkModel.FromReader(reader);
+                oRemark = RemarkModel.FromReader(reader);
             }
             if (reader != null && (!reader.IsClosed))
             {
                 reader.Close();
                 reader.Dispose();
             }
-            return oObj;
+            return oRemark;
         }
         /// <summary>
         /// 根据对象类型和对象编号查询备注列表
@@ -136,12 +136,12 @@ namespace Dorvenix.BaoJiaTong.DAL
             // No match gives an empty list rather than null.
             List<RemarkModel> list = new List<RemarkModel>();
 
-            RemarkModel oObject = null;
+            RemarkModel oRemark = null;
             OleDbDataReader reader = AccessHelper.ExecuteReader(sqltext, myPara);
             while (reader.Read())
             {
-                oObject = RemarkModel.FromReader(reader);
-                list.Add(oObject);
+                oRemark = RemarkModel.FromReader(reader);
+                list.Add(oRemark);
             }
 
             if (reader != null && (!reader.IsClosed))

@@ -130,7 +130,7 @@ namespace Dorvenix.BaoJiaTong.DAL
             OleDbDataReader oReader = AccessHelper.ExecuteReader(sSql, oParam);
             while (oReader.Read())
             {
-                sRemind = RemindModel.FromReader2(oReader);
+                sRemind = RemindModel.NameFromReader(oReader);
                 oList.Add(sRemind);
             }
             if (oReader != null && !oReader.IsClosed)

@@ -68,8 +68,7 @@ namespace Dorvenix.BaoJiaTong.DAL
             try
             {
                 //创建存储自定义名称的
-                string cmdstr = "";
-                cmdstr = "create table [GT_CustomColumns] ( [CID] AUTOINCREMENT,[CName] VarChar(255),[Ctype] Int,[Corder] Int,[CisShow] bit,[CisDel] bit,[CISsearch] bit )";
+                string cmdstr = "create table [GT_CustomColumns] ( [CID] AUTOINCREMENT,[CName] VarChar(255),[Ctype] Int,[Corder] Int,[CisShow] bit,[CisDel] bit,[CISsearch] bit )";
 
                 try
                 {

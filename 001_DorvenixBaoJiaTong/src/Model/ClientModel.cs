@@ -296,36 +296,33 @@ namespace Dorvenix.BaoJiaTong.Model
         public static ClientModel FromReader(IDataReader oDr)
         {
             // A model is created on every call and this method never returns null.
-            ClientModel model = null;
-            {
-                model = new ClientModel();
-                // The id makes a round trip through text, so a NULL or non-integer column throws
-                // instead of defaulting to zero. If the reader is not positioned on a row, the
-                // indexer throws before any field is set.
-                model.CID = int.Parse(oDr["cid"].ToString());
-                // A NULL column turns into an empty string, never null, so text properties filled
-                // here can be compared with the empty string without a null check.
-                model.CAddress = oDr["CAddress"].ToString();
-                model.CBank = oDr["CBank"].ToString();
-                model.CBankAccount = oDr["CBankAccount"].ToString();
-                // The category id follows the same rule as the id: an empty or NULL value stops
-                // the whole record from being built, and no partly filled model is returned.
-                model.CClass = int.Parse(oDr["CClass"].ToString());
-                model.Ccontact = oDr["Ccontact"].ToString();
-                model.CCountry = oDr["CCountry"].ToString();
-                model.CFaRen = oDr["CFaRen"].ToString();
-                model.CFax = oDr["CFax"].ToString();
-                model.CName = oDr["CName"].ToString();
-                model.CPostCode = oDr["CPostCode"].ToString();
-                model.CTel = oDr["CTel"].ToString();
-                // The column is turned into text and parsed again with the current culture, so the
-                // stored time must print in a form that this culture reads back. A NULL column
-                // gives an empty string here, and the parse then throws a FormatException.
-                model.Ctime = DateTime.Parse(oDr["Ctime"].ToString());
-                // Each column is looked up by name, and these names must match the select list
-                // that produced the reader. A missing column throws, which stops the whole row.
-                model.CRemark = oDr["Cremark"].ToString();
-            }
+            ClientModel model = new ClientModel();
+            // The id makes a round trip through text, so a NULL or non-integer column throws
+            // instead of defaulting to zero. If the reader is not positioned on a row, the
+            // indexer throws before any field is set.
+            model.CID = int.Parse(oDr["cid"].ToString());
+            // A NULL column turns into an empty string, never null, so text properties filled
+            // here can be compared with the empty string without a null check.
+            model.CAddress = oDr["CAddress"].ToString();
+            model.CBank = oDr["CBank"].ToString();
+            model.CBankAccount = oDr["CBankAccount"].ToString();
+            // The category id follows the same rule as the id: an empty or NULL value stops
+            // the whole record from being built, and no partly filled model is returned.
+            model.CClass = int.Parse(oDr["CClass"].ToString());
+            model.Ccontact = oDr["Ccontact"].ToString();
+            model.CCountry = oDr["CCountry"].ToString();
+            model.CFaRen = oDr["CFaRen"].ToString();
+            model.CFax = oDr["CFax"].ToString();
+            model.CName = oDr["CName"].ToString();
+            model.CPostCode = oDr["CPostCode"].ToString();
+            model.CTel = oDr["CTel"].ToString();
+            // The column is turned into text and parsed again with the current culture, so the
+            // stored time must print in a form that this culture reads back. A NULL column
+            // gives an empty string here, and the parse then throws a FormatException.
+            model.Ctime = DateTime.Parse(oDr["Ctime"].ToString());
+            // Each column is looked up by name, and these names must match the select list
+            // that produced the reader. A missing column throws, which stops the whole row.
+            model.CRemark = oDr["Cremark"].ToString();
 
             return model;
         }

@@ -72,8 +72,7 @@ namespace Dorvenix.BaoJiaTong.Model
         /// </summary>
         public static ConfigModel FromReader(IDataReader oDr)
         {
-            ConfigModel config = null;
-            config = new ConfigModel();
+            ConfigModel config = new ConfigModel();
             // A null reference column throws here, but a DBNull value turns into an empty string
             // rather than null.
             config.CSoftVersion = oDr["CSoftVersion"].ToString();

@@ -66,8 +66,7 @@ namespace Dorvenix.BaoJiaTong.Model
         public static CustomColumnModel FromReader(IDataReader oDr)
         {
 
-            CustomColumnModel oModel = null;
-            oModel = new CustomColumnModel();
+            CustomColumnModel oModel = new CustomColumnModel();
 
             oModel.CID = int.Parse(oDr["CID"].ToString());
             oModel.CIsDel = bool.Parse(oDr["CIsDel"].ToString());

@@ -50,9 +50,8 @@ namespace Dorvenix.BaoJiaTong.Model
         /// </summary>
         public static CustomValueModel FromReader(IDataReader oDr)
         {
-            CustomValueModel info = null;
+            CustomValueModel info = new CustomValueModel();
 
-            info = new CustomValueModel();
             info.CID = int.Parse(oDr["CID"].ToString());
             info.CValue = oDr["CValue"].ToString();
             info.QID = int.Parse(oDr["QID"].ToString());

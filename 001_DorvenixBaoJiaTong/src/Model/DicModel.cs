@@ -49,17 +49,16 @@ namespace Dorvenix.BaoJiaTong.Model
         /// <summary>
         /// Reads the current row; a DBNull in Did, DType or DOrder makes the parse throw.
         /// </summary>
-        public static DicModel FromReader(System.Data.IDataReader oDr)
+        public static DicModel FromReader(IDataReader oDr)
         {
-            DicModel oA = null;
-            oA = new DicModel();
+            DicModel oModel = new DicModel();
 
-            oA.Did = int.Parse(oDr["Did"].ToString());
-            oA.DName = oDr["DName"].ToString();
-            oA.DRemark = oDr["DRemark"].ToString();
-            oA.DType = int.Parse(oDr["DType"].ToString());
-            oA.DOrder = int.Parse(oDr["DOrder"].ToString());
-            return oA;
+            oModel.Did = int.Parse(oDr["Did"].ToString());
+            oModel.DName = oDr["DName"].ToString();
+            oModel.DRemark = oDr["DRemark"].ToString();
+            oModel.DType = int.Parse(oDr["DType"].ToString());
+            oModel.DOrder = int.Parse(oDr["DOrder"].ToString());
+            return oModel;
         }
         #endregion Model
 

@@ -140,8 +140,7 @@ namespace Dorvenix.BaoJiaTong.Model
         /// </summary>
         public static ImgModel FromReader(IDataReader oDr)
         {
-            ImgModel model = null;
-            model = new ImgModel();
+            ImgModel model = new ImgModel();
             model.IID = int.Parse(oDr["IID"].ToString());
             model.IName = oDr["IName"].ToString();
             model.IPath = oDr["IPath"].ToString();

@@ -96,43 +96,42 @@ namespace Dorvenix.BaoJiaTong.Model
             set { qUName = value; }
             get { return qUName; }
         }
-        public static QuoteModel FromReader(System.Data.IDataReader oDr)
+        public static QuoteModel FromReader(IDataReader oDr)
         {
             // Builds one quote from the reader's current row; the caller must already have called
             // Read and still owns the reader.
-            QuoteModel oA = null;
-            oA = new QuoteModel();
+            QuoteModel oModel = new QuoteModel();
 
             // Every column is read through ToString and then parsed, so a DBNull value becomes an
             // empty string and the int, decimal, double and DateTime parses throw FormatException
             // instead of yielding a default.
-            oA.QID = int.Parse(oDr["qid"].ToString());
-            oA.QCID = int.Parse(oDr["QCID"].ToString());
-            oA.QCName = oDr["QCName"].ToString();
-            oA.QGUName =  oDr["QGUName"].ToString();
-            oA.QName = oDr["QName"].ToString();
-            oA.QNumber = int.Parse(oDr["QNumber"].ToString());
-            oA.QRemark = oDr["QRemark"].ToString();
-            oA.QSNum = oDr["QSNum"].ToString();
-            oA.QStyle = oDr["QStyle"].ToString();
+            oModel.QID = int.Parse(oDr["qid"].ToString());
+            oModel.QCID = int.Parse(oDr["QCID"].ToString());
+            oModel.QCName = oDr["QCName"].ToString();
+            oModel.QGUName =  oDr["QGUName"].ToString();
+            oModel.QName = oDr["QName"].ToString();
+            oModel.QNumber = int.Parse(oDr["QNumber"].ToString());
+            oModel.QRemark = oDr["QRemark"].ToString();
+            oModel.QSNum = oDr["QSNum"].ToString();
+            oModel.QStyle = oDr["QStyle"].ToString();
            
             // The parse follows the current culture, so QTime must be stored in a form that
             // culture can read back.
-            oA.QTime = DateTime.Parse(oDr["QTime"].ToString());
-            oA.QTotal = decimal.Parse(oDr["QTotal"].ToString());
-            oA.QUName = (oDr["QUName"].ToString());
+            oModel.QTime = DateTime.Parse(oDr["QTime"].ToString());
+            oModel.QTotal = decimal.Parse(oDr["QTotal"].ToString());
+            oModel.QUName = oDr["QUName"].ToString();
 
-            oA.QCheckName = oDr["QCheckName"].ToString();
-            oA.QAuditor = oDr["QAuditor"].ToString();
-            oA.QBManager = oDr["QBManager"].ToString();
+            oModel.QCheckName = oDr["QCheckName"].ToString();
+            oModel.QAuditor = oDr["QAuditor"].ToString();
+            oModel.QBManager = oDr["QBManager"].ToString();
             // QPTime is kept as text, unlike QTime, so it is copied as-is and never parsed.
-            oA.QPTime = oDr["QPTime"].ToString();
-            oA.QProfitLv = double.Parse(oDr["QProfitLv"].ToString());
-            oA.QProfit = decimal.Parse(oDr["QProfit"].ToString());
-            oA.QSalesPrice = decimal.Parse(oDr["QSalesPrice"].ToString());
-            oA.QSalesPriceTax = decimal.Parse(oDr["QSalesPriceTax"].ToString());
-            oA.QSalesPriceLv = double.Parse(oDr["QSalesPriceLv"].ToString());
-            return oA;
+            oModel.QPTime = oDr["QPTime"].ToString();
+            oModel.QProfitLv = double.Parse(oDr["QProfitLv"].ToString());
+            oModel.QProfit = decimal.Parse(oDr["QProfit"].ToString());
+            oModel.QSalesPrice = decimal.Parse(oDr["QSalesPrice"].ToString());
+            oModel.QSalesPriceTax = decimal.Parse(oDr["QSalesPriceTax"].ToString());
+            oModel.QSalesPriceLv = double.Parse(oDr["QSalesPriceLv"].ToString());
+            return oModel;
         }
 
         private string qCheckName;

@@ -41,7 +41,7 @@ namespace Dorvenix.BaoJiaTong.Model
             // Writes the text through a StreamWriter into memory and rewinds the stream so the
             // serializer reads from the start.
             XmlSerializer oXs = new XmlSerializer(typeof(QuoteXML));
-            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            MemoryStream stream = new MemoryStream();
             // StreamWriter uses UTF-8 by default, so the bytes are UTF-8 whatever encoding the XML
             // declaration names.
             TextWriter writer = new StreamWriter(stream);
@@ -50,9 +50,9 @@ namespace Dorvenix.BaoJiaTong.Model
             stream.Seek(0, SeekOrigin.Begin);
             // Malformed XML throws InvalidOperationException here, and the stream is then left
             // open.
-            QuoteXML oM = (QuoteXML)oXs.Deserialize(stream);
+            QuoteXML oQuoteXML = (QuoteXML)oXs.Deserialize(stream);
             stream.Close();
-            return oM;
+            return oQuoteXML;
         }
         /// <summary>
         /// 序列化成XML
@@ -63,12 +63,12 @@ namespace Dorvenix.BaoJiaTong.Model
             // Rewinds after serializing because Serialize leaves the position at the end, and
             // ReadToEnd would otherwise return an empty string.
             XmlSerializer oXs = new XmlSerializer(typeof(QuoteXML));
-            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            MemoryStream stream = new MemoryStream();
             oXs.Serialize( stream, this);
             stream.Seek(0, SeekOrigin.Begin);
             // Closing the reader also closes the stream, so the later Close is a second close and
             // has no further effect.
-            System.IO.TextReader reader = new StreamReader(stream);
+            TextReader reader = new StreamReader(stream);
             string sXml = reader.ReadToEnd();
             reader.Close();
             stream.Close();

@@ -74,19 +74,18 @@ namespace Dorvenix.BaoJiaTong.Model
         /// </summary>
         public static RemarkModel FromReader(IDataReader oDr)
         {
-            RemarkModel oRelMod = null;
+            RemarkModel oModel = new RemarkModel();
 
-            oRelMod = new RemarkModel();
-            oRelMod.RId = int.Parse(oDr["rId"].ToString());
-            oRelMod.RName = oDr["RName"].ToString();
-            oRelMod.RobjectId = int.Parse(oDr["RobjectId"].ToString());
-            oRelMod.RobjectType = int.Parse(oDr["RobjectType"].ToString());
-            oRelMod.Rremark = oDr["Rremark"].ToString();
-            oRelMod.Rtime = DateTime.Parse(oDr["Rtime"].ToString());
-            oRelMod.RUId = int.Parse(oDr["RUId"].ToString());
-            oRelMod.RUName = oDr["RUName"].ToString();
+            oModel.RId = int.Parse(oDr["rId"].ToString());
+            oModel.RName = oDr["RName"].ToString();
+            oModel.RobjectId = int.Parse(oDr["RobjectId"].ToString());
+            oModel.RobjectType = int.Parse(oDr["RobjectType"].ToString());
+            oModel.Rremark = oDr["Rremark"].ToString();
+            oModel.Rtime = DateTime.Parse(oDr["Rtime"].ToString());
+            oModel.RUId = int.Parse(oDr["RUId"].ToString());
+            oModel.RUName = oDr["RUName"].ToString();
             
-            return oRelMod;
+            return oModel;
         }
     }
 }

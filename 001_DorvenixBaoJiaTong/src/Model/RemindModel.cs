@@ -49,8 +49,7 @@ namespace Dorvenix.BaoJiaTong.Model
         public static RemindModel FromReader(IDataReader oDr)
         {
             // Only mid and mname are read. MType and MCount keep their default of 0.
-            RemindModel oModel = null;
-            oModel = new RemindModel();
+            RemindModel oModel = new RemindModel();
             // mid goes through its string form and int.Parse, so a null or non-numeric value
             // throws instead of yielding 0.
             oModel.mid = int.Parse(oDr["mid"].ToString());
@@ -61,9 +60,9 @@ namespace Dorvenix.BaoJiaTong.Model
         /// <summary>
         /// Returns just the name text, for callers that need no model object.
         /// </summary>
-        public static string FromReader2(IDataReader oDr)
+        public static string NameFromReader(IDataReader oDr)
         {
-            return (oDr["mname"].ToString());
+            return oDr["mname"].ToString();
         }
 
         /// <summary>
@@ -72,8 +71,7 @@ namespace Dorvenix.BaoJiaTong.Model
         /// <param name="oDr">DataRow</param>
         public static RemindModel FromDataRow(DataRow oDr)
         {
-            RemindModel oModel = null;
-            oModel = new RemindModel();
+            RemindModel oModel = new RemindModel();
             oModel.mid = int.Parse(oDr["mid"].ToString());
             oModel.mName = oDr["mname"].ToString();
             return oModel;

@@ -87,8 +87,7 @@ namespace Dorvenix.BaoJiaTong.Model
         /// </summary>
         public static TemplateModel FromReader(IDataReader oDr)
         {
-            TemplateModel oModel = null;
-            oModel = new TemplateModel();
+            TemplateModel oModel = new TemplateModel();
             oModel.TID = int.Parse(oDr["TID"].ToString());
             oModel.TName = oDr["TName"].ToString();
             oModel.TRemark = oDr["TRemark"].ToString();
