@@ -36,7 +36,7 @@ namespace Dorvenix.BaoJiaTong.BLL
 
         #region **********多页相关**********
 
-        List<PrintBlock> m_ListBlocks = new List<Dorvenix.BaoJiaTong.Printing.PrintBlock>();
+        List<PrintBlock> m_ListBlocks = new List<PrintBlock>();
 
         /// <summary>
         /// Index of the first block not yet fully printed. It carries across pages so the next page

@@ -36,7 +36,7 @@ namespace Dorvenix.BaoJiaTong.BLL
             }
             // Fabric and accessory totals each become a single row, priced at the sum of their
             // items' Moeny values.
-            decimal mianLiaoCost = new decimal(0);
+            decimal mianLiaoCost = 0m;
 
             foreach (QuoteItem item in m_Quote.QuoteXML.面料类)
             {
@@ -45,7 +45,7 @@ namespace Dorvenix.BaoJiaTong.BLL
             QuoteItem mianLiaoCostItem = new QuoteItem();
             mianLiaoCostItem.Name = "面料成本";
             mianLiaoCostItem.Price = mianLiaoCost;
-            decimal fuLiaoCost = new decimal(0);
+            decimal fuLiaoCost = 0m;
             foreach (QuoteItem item in m_Quote.QuoteXML.辅料类)
             {
                 fuLiaoCost = fuLiaoCost + item.Moeny;
@@ -58,13 +58,13 @@ namespace Dorvenix.BaoJiaTong.BLL
             allItemList.Add(fuLiaoCostItem);
             allItemList.AddRange(m_Quote.QuoteXML.加工类);
             this.Columns.Add(new PrintGridColumn(265, "名称", CellSizeMode.Fixed));
-            this.Columns.Add(new PrintGridColumn((100), "价格", CellSizeMode.Fixed));
+            this.Columns.Add(new PrintGridColumn(100, "价格", CellSizeMode.Fixed));
             this.Columns.Add(new PrintGridColumn(400, "图片效果", CellSizeMode.AutoSize));
 
             int i = 0;
             int j = 1;
             PrintGridRow row=new PrintGridRow();
-            decimal moeny = new decimal(0);
+            decimal moeny = 0m;
             int rowCount = allItemList.Count;
             // With 3 items, rowCount is 12; with 20 items it stays 20. It is only used for the
             // picture's row span.
@@ -73,13 +73,13 @@ namespace Dorvenix.BaoJiaTong.BLL
                 rowCount = 15 - allItemList.Count;
             }
 
-            foreach (QuoteItem column in allItemList)
+            foreach (QuoteItem item in allItemList)
             {
-                row.AddCell(i++, this.DefaultCellStyle, column.Name);
-                row.AddCell(i++, this.DefaultCellStyle, column.Price.ToString(moneyTail));
+                row.AddCell(i++, this.DefaultCellStyle, item.Name);
+                row.AddCell(i++, this.DefaultCellStyle, item.Price.ToString(moneyTail));
                 // The grand total adds the Price of every row, so fabric and accessory count once
                 // each, through their summary rows.
-                moeny = moeny + column.Price;
+                moeny = moeny + item.Price;
                 // i is 2 after every item's two cells, so each item ends its own row; only the
                 // first row gets the picture cell as column 2.
                 if (i == 2||j==allItemList.Count)

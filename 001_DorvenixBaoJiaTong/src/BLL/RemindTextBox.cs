@@ -10,7 +10,7 @@ namespace Dorvenix.BaoJiaTong.BLL
     public class RemindTextBox
     {
 
-        private String[] array;
+        private String[] remindNames;
 
         /// <summary>
         /// 初始化自动完成函数
@@ -21,13 +21,13 @@ namespace Dorvenix.BaoJiaTong.BLL
             // Any exception while loading entries yields null, which is treated like an empty
             // result, so the box keeps its current suggestion source instead of getting an empty
             // list.
-            array = ReadTxt( mtype);
-            if (array!=null&&array.Length>0)
+            remindNames = ReadRemindNames( mtype);
+            if (remindNames!=null&&remindNames.Length>0)
             {
                 AutoCompleteStringCollection autoList = new AutoCompleteStringCollection();
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < remindNames.Length; i++)
                 {
-                    autoList.Add(array[i]);
+                    autoList.Add(remindNames[i]);
                 }
                 textBox.AutoCompleteCustomSource = autoList;//赋值
             }
@@ -38,7 +38,7 @@ namespace Dorvenix.BaoJiaTong.BLL
         /// <summary>
         /// 读取作为AutoCompleteCustomSource的数据
         /// </summary>
-        private String[] ReadTxt(int mtype )
+        private String[] ReadRemindNames(int mtype )
         {
            try
            {

@@ -47,7 +47,7 @@ namespace Dorvenix.BaoJiaTong.BLL
         {
             // FileMode.Create truncates an existing file, so a failure during serialization leaves
             // a partial file; the stream is closed either way.
-            using (Stream oStream = new System.IO.FileStream(sFileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+            using (Stream oStream = new FileStream(sFileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
             {
                 Save(oStream);
             }

@@ -77,15 +77,15 @@ namespace Dorvenix.BaoJiaTong.Printing
             // own row. For example, 5 fields take 3 rows.
             for (int i = 0; i < Fields.Count; i++)
             {
-                float esX = sectionRect.X;
+                float itemX = sectionRect.X;
                 if (i % 2 != 0)
                 {
-                    esX = sectionRect.X + sectionRect.Width / 2;
+                    itemX = sectionRect.X + sectionRect.Width / 2;
                 }
 
                 // Each item rectangle spans the full section width even when it starts at the
                 // middle.
-                RectangleF oItemRect = new RectangleF(esX,
+                RectangleF oItemRect = new RectangleF(itemX,
                     m_OffsetY, sectionRect.Width, GetItemHeight(g));
 
                 DrawItem(Fields[i], g, oItemRect);

@@ -54,18 +54,18 @@ namespace Dorvenix.BaoJiaTong.Printing
         {
             #region 估算占文件高度
             hasMorpage = false;
-            float heightHeader = CalTotalHeight(g, pageBounds, ref m_OffsetY);
+            float heightFooter = CalTotalHeight(g, pageBounds, ref m_OffsetY);
             #endregion
             #region 绘制
             // 10-unit side margins; e.g. with pageBounds.Bottom 1100 the footer spans 1020 to
             // 1100.
-            RectangleF rectHeader = new RectangleF(10, pageBounds.Bottom - heightHeader, pageBounds.Width - 20, heightHeader);
-            g.DrawLine(PenNormal, rectHeader.Left, rectHeader.Top, rectHeader.Right, rectHeader.Top);
-            RectangleF rectCom = new RectangleF(rectHeader.Left, rectHeader.Top + 3, rectHeader.Width, 20);
+            RectangleF rectFooter = new RectangleF(10, pageBounds.Bottom - heightFooter, pageBounds.Width - 20, heightFooter);
+            g.DrawLine(PenNormal, rectFooter.Left, rectFooter.Top, rectFooter.Right, rectFooter.Top);
+            RectangleF rectCom = new RectangleF(rectFooter.Left, rectFooter.Top + 3, rectFooter.Width, 20);
             LeftText(g, CompanyName, DefaultFont10B, Brushes.Black, rectCom);
             // Starts only 7 units below the company name box and is vertically centred, so the
             // address, tel and email lines sit under the name within the 60-unit-high box.
-            RectangleF rectAddress = new RectangleF(rectHeader.Left, rectHeader.Top + 10, rectHeader.Width, rectHeader.Height - 20);
+            RectangleF rectAddress = new RectangleF(rectFooter.Left, rectFooter.Top + 10, rectFooter.Width, rectFooter.Height - 20);
             LeftText(g, Address + "\n" + Tel + "\n" + Email, DefaultFont8, Brushes.Black, rectAddress);
             // Logo drawn at a fixed 100x20 size, 160 units in from the right edge and 73 above the
             // bottom, i.e. 7 below the footer rule.
@@ -74,15 +74,15 @@ namespace Dorvenix.BaoJiaTong.Printing
             float offset = 10;
             // Each field takes one line height plus 3; there is no limit, so a long list runs past
             // the page bottom. An empty list draws nothing here.
-            foreach (NameValueField fields in RightFields)
+            foreach (NameValueField field in RightFields)
             {
-                RectangleF rf = new RectangleF(pageBounds.Right - 320, rectHeader.Top + offset, 280, lineheight + 3);
-                RightText(g, fields.Name + fields.Value, DefaultFont8, Brushes.Black, rf);
+                RectangleF rf = new RectangleF(pageBounds.Right - 320, rectFooter.Top + offset, 280, lineheight + 3);
+                RightText(g, field.Name + field.Value, DefaultFont8, Brushes.Black, rf);
                 offset += lineheight + 3;
             }
             // Advances the offset by the footer height even though the footer is placed from the
             // page bottom rather than at the offset.
-            m_OffsetY += heightHeader;
+            m_OffsetY += heightFooter;
             #endregion
         }
 

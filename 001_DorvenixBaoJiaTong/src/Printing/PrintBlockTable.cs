@@ -290,12 +290,12 @@ namespace Dorvenix.BaoJiaTong.Printing
                 using (Font font = new Font(oCell.Style.FontName, oCell.Style.FontSize, oCell.Style.FontStyle))
                 {
                     Brush ForeBrush = Brushes.Black;
-                    bool gotored = false;
+                    bool bNewBrush = false;
                     // A new brush is created only for a non-black colour, and only that brush is
                     // disposed. The shared Brushes.Black must not be disposed.
                     if (oCell.Style.ForeColor != Color.Black)
                     {
-                        gotored = true;
+                        bNewBrush = true;
                         ForeBrush = new SolidBrush(oCell.Style.ForeColor);
                     }
                     StringFormat sft = new StringFormat();
@@ -312,7 +312,7 @@ namespace Dorvenix.BaoJiaTong.Printing
                         CenterText(g, oCell.Value, font, ForeBrush, rctF);
                     }
                     sft.Dispose();
-                    if (gotored)
+                    if (bNewBrush)
                     {
                         ForeBrush.Dispose();
                     }
@@ -380,10 +380,10 @@ namespace Dorvenix.BaoJiaTong.Printing
                 }
                 g.DrawRectangle(Pens.Black, caption.Left, caption.Top, caption.Width, caption.Height);
                 Brush ForeBrush = Brushes.Black;
-                bool gotored = false;
+                bool bNewBrush = false;
                 if (this.CaptionStyle.ForeColor != Color.Black)
                 {
-                    gotored = true;
+                    bNewBrush = true;
                     ForeBrush = new SolidBrush(this.CaptionStyle.ForeColor);
                 }
                 StringFormat sft = new StringFormat();
@@ -400,7 +400,7 @@ namespace Dorvenix.BaoJiaTong.Printing
                     CenterText(g, Caption, font, ForeBrush, caption);
                 }
                 sft.Dispose();
-                if (gotored)
+                if (bNewBrush)
                 {
                     ForeBrush.Dispose();
                 }
@@ -556,12 +556,12 @@ namespace Dorvenix.BaoJiaTong.Printing
                 if (row.RowHeight > pageBounds.Height)
                 {
                     nLen += row.RowHeight;
-                    float nFirstPage = row.RowHeight - pageBounds.Height;
-                    while (nFirstPage > pageBounds.Height)
+                    float nLastPagePart = row.RowHeight - pageBounds.Height;
+                    while (nLastPagePart > pageBounds.Height)
                     {
-                        nFirstPage -= pageBounds.Height;
+                        nLastPagePart -= pageBounds.Height;
                     }
-                    offset = pageBounds.Top + nFirstPage;
+                    offset = pageBounds.Top + nLastPagePart;
                     continue;
                 }
                 nLen += row.RowHeight;
@@ -589,9 +589,9 @@ namespace Dorvenix.BaoJiaTong.Printing
                 // blank space skipped to reach a new page, and is laid out from that page's top.
                 if (pageBounds.Bottom - m_OffsetY < nLen - nDeleteHeight)
                 {
-                    float offset2 = pageBounds.Bottom - m_OffsetY;
+                    float nSkipHeight = pageBounds.Bottom - m_OffsetY;
                     m_OffsetY = pageBounds.Top + nLen;
-                    nLen += offset2;
+                    nLen += nSkipHeight;
                 }
                 else
                 {
@@ -669,26 +669,26 @@ namespace Dorvenix.BaoJiaTong.Printing
         /// </summary>
         private void CalculateColumnWidth()
         {
-            int nTotalFixWidthCount = 0;
-            List<PrintGridColumn> noneC = new List<PrintGridColumn>();
+            int nTotalFixWidth = 0;
+            List<PrintGridColumn> autoColumns = new List<PrintGridColumn>();
             for (int i = 0; i < this._Columns.Count; i++)
             {
                 if (this._Columns[i].WidthMode == CellSizeMode.AutoSize)
                 {
-                    noneC.Add(this._Columns[i]);
+                    autoColumns.Add(this._Columns[i]);
                 }
                 else
                 {
-                    nTotalFixWidthCount += this._Columns[i].Width;
+                    nTotalFixWidth += this._Columns[i].Width;
                 }
             }
             // Skipped when every column is fixed, which also avoids dividing by zero.
-            if (noneC.Count > 0)
+            if (autoColumns.Count > 0)
             {
-                int nc = (this.Width - nTotalFixWidthCount) / noneC.Count;
-                foreach (PrintGridColumn col in noneC)
+                int nAutoWidth = (this.Width - nTotalFixWidth) / autoColumns.Count;
+                foreach (PrintGridColumn col in autoColumns)
                 {
-                    col.AutoWidth = nc;
+                    col.AutoWidth = nAutoWidth;
                 }
             }
             int nTotalWidth = 0;
@@ -704,9 +704,9 @@ namespace Dorvenix.BaoJiaTong.Printing
                 this.Width = nTotalWidth;
                 return;
             }
-            foreach (PrintGridColumn col in noneC)
+            foreach (PrintGridColumn col in autoColumns)
             {
-                col.Width = (this.Width - nTotalWidth) / noneC.Count;
+                col.Width = (this.Width - nTotalWidth) / autoColumns.Count;
             }
         }
 

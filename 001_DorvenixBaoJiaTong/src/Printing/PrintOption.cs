@@ -5,9 +5,9 @@ namespace Dorvenix.BaoJiaTong.Printing
 {
      public class PrintOption
 	{
-		public System.EventHandler OnOptions;
+		public EventHandler OnOptions;
 
-		public System.String Name
+		public String Name
 		{
 			get
 			{
@@ -22,10 +22,10 @@ namespace Dorvenix.BaoJiaTong.Printing
 		{
 			if (this.OnOptions != null)
 			{
-                this.OnOptions(this, new System.EventArgs());
+                this.OnOptions(this, new EventArgs());
 			}
 		}
 
-		private System.String _Name = "选项";
+		private String _Name = "选项";
 	}
 }
