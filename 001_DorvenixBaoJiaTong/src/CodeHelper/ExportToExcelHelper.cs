@@ -16,7 +16,7 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
         /// </summary>
         public void ExportExcel(BaseGridView bgv, string title)
         {
-            Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+            Application excel = new Application();
             excel.Application.Workbooks.Add(true);
             excel.Cells.HorizontalAlignment = XlVAlign.xlVAlignCenter; //设置对齐方式为居中
             excel.Rows.ColumnWidth = 15; //设置所有列宽为15

@@ -18,14 +18,14 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
 		public static bool GenHighQulityThumbnail(string ImageFileName, string ThumbNailName, int nMaxWidth, int nMaxHeight)
 		{
 
-			System.Drawing.Image original   =  System.Drawing.Image.FromFile(ImageFileName);
+			Image original   =  Image.FromFile(ImageFileName);
             System.Drawing.Imaging.ImageFormat thisFormat = original.RawFormat;
-            System.Drawing.Size szNewSize = NewSize(nMaxWidth, nMaxHeight, original.Width, original.Height);
+            Size szNewSize = NewSize(nMaxWidth, nMaxHeight, original.Width, original.Height);
             // The bitmap is the size NewSize computes, so the whole source is drawn scaled into it
             // with no padding.
-            Bitmap image = new System.Drawing.Bitmap(szNewSize.Width, szNewSize.Height);
+            Bitmap image = new Bitmap(szNewSize.Width, szNewSize.Height);
 
-            System.Drawing.Graphics ig = System.Drawing.Graphics.FromImage(image);
+            Graphics ig = Graphics.FromImage(image);
             ig.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
 
             //设置高质量,低速度呈现平滑程度
@@ -75,17 +75,17 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
         /// <param name="sFilePath"></param>
         /// <param name="szMax"></param>
         /// <returns></returns>
-        public static System.Drawing.Image GetThumbnail(string sFilePath, Size szMax)
+        public static Image GetThumbnail(string sFilePath, Size szMax)
         {
 
             // The source file is released before returning. The caller owns the returned bitmap
             // and must dispose it.
-            System.Drawing.Image original = System.Drawing.Image.FromFile(sFilePath);
+            Image original = Image.FromFile(sFilePath);
             System.Drawing.Imaging.ImageFormat thisFormat = original.RawFormat;
-            System.Drawing.Size szNewSize = NewSize(szMax.Width, szMax.Height, original.Width, original.Height);
-            Bitmap image = new System.Drawing.Bitmap(szNewSize.Width, szNewSize.Height);
+            Size szNewSize = NewSize(szMax.Width, szMax.Height, original.Width, original.Height);
+            Bitmap image = new Bitmap(szNewSize.Width, szNewSize.Height);
 
-            System.Drawing.Graphics ig = System.Drawing.Graphics.FromImage(image);
+            Graphics ig = Graphics.FromImage(image);
 
             ig.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
 
@@ -119,10 +119,10 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
                 return true;
             }
 
-            System.Drawing.Image original = System.Drawing.Image.FromFile(WarterMarkImgPath); // 原图文件
+            Image original = Image.FromFile(WarterMarkImgPath); // 原图文件
 
             System.Drawing.Imaging.ImageFormat thisFormat = original.RawFormat;
-            System.Drawing.Size szOld = new Size(original.Width, original.Height);
+            Size szOld = new Size(original.Width, original.Height);
 
             Bitmap image = null;
             // Only pictures wider than 200 pixels get the caption. The canvas grows by a 15-pixel
@@ -130,16 +130,16 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
             // caption.
             if (szOld.Width > 200)
             {//原图尺寸大于200像素,显示文字
-                image = new System.Drawing.Bitmap(szOld.Width, szOld.Height + 15); //缩略图文件                
+                image = new Bitmap(szOld.Width, szOld.Height + 15); //缩略图文件                
             }
             else
             {
-                image = new System.Drawing.Bitmap(szOld.Width, szOld.Height); //缩略图文件
+                image = new Bitmap(szOld.Width, szOld.Height); //缩略图文件
             }
 
             
 
-            System.Drawing.Graphics ig = System.Drawing.Graphics.FromImage(image);
+            Graphics ig = Graphics.FromImage(image);
 
             ig.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
             //设置高质量,低速度呈现平滑程度
@@ -158,7 +158,7 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
                 ig.FillRectangle(Brushes.Black, tmpRectF);
                 //暂时加载文字水印                            
                 Font font = new Font("宋体", 10);
-                System.Drawing.Brush brush = new System.Drawing.SolidBrush(Color.White);
+                Brush brush = new SolidBrush(Color.White);
                 // Text starts at the strip's left edge. Anything wider than the picture is cut off
                 // by the canvas.
                 ig.DrawString(Text, font, brush, 0, szOld.Height);
@@ -217,7 +217,7 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
         /// <param name="width"></param>
         /// <param name="height"></param>
         /// <returns></returns>
-        public static System.Drawing.Size NewSize(int maxWidth,int maxHeight, int width, int height)
+        public static Size NewSize(int maxWidth,int maxHeight, int width, int height)
 		{
 			double newWidth = 0;
 			double newHeight = 0;
@@ -252,7 +252,7 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
 				}
 			}
             // Convert.ToInt32 rounds to the nearest even number on .5, so 112.5 becomes 112.
-            return new System.Drawing.Size(Convert.ToInt32(newWidth), Convert.ToInt32(newHeight));
+            return new Size(Convert.ToInt32(newWidth), Convert.ToInt32(newHeight));
 		}
 
         /// <summary>
@@ -268,7 +268,7 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
 
             try
             {
-                System.Drawing.Image imgS = System.Drawing.Image.FromFile(sImagePath);
+                Image imgS = Image.FromFile(sImagePath);
                 //返回宽
                 size.Width = imgS.Width;
                 //返回高

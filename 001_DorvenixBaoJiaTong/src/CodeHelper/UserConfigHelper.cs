@@ -47,10 +47,8 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
 
         public static UserConfigHelper FromStream( Stream oStream )
         {
-            UserConfigHelper oConfigAssembly = null;
             XmlSerializer oSerialzer = new XmlSerializer( typeof( UserConfigHelper ) );
-            oConfigAssembly = (UserConfigHelper)oSerialzer.Deserialize( oStream );
-            return oConfigAssembly;
+            return (UserConfigHelper)oSerialzer.Deserialize( oStream );
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
                 case QuoteItemType.加工类: path = Application.StartupPath + "\\XMLTEMP\\JG\\"; break;
 
             }
-            if (!BaoJiaTong.CommonLib.FileHelper.PrepareDirectory (path))
+            if (!FileHelper.PrepareDirectory (path))
             {
                 return false;
             }
@@ -83,7 +83,7 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
             // "11". GetXML and DeleteXML rebuild this folder, so they must be given the same date
             // the quote was saved with.
             string path = Application.StartupPath + "\\XML\\" + dt.Year.ToString() + dt.Month.ToString();
-            if (!BaoJiaTong.CommonLib.FileHelper.PrepareDirectory(path))
+            if (!FileHelper.PrepareDirectory(path))
             {
                 return false;
             }
@@ -140,7 +140,7 @@ namespace Dorvenix.BaoJiaTong.CodeHelper
         public static  bool SaveTemplateXML(int id, string xmlText)
         {
             string path = Application.StartupPath + "\\Template\\";
-            if (!BaoJiaTong.CommonLib.FileHelper.PrepareDirectory(path))
+            if (!FileHelper.PrepareDirectory(path))
             {
                 return false;
             }

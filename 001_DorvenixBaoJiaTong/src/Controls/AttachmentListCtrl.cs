@@ -21,7 +21,7 @@ namespace Dorvenix.BaoJiaTong.Controls
         /// <summary>
         /// A tile is an item's ThumbSize (237 by 160) with its 35-pixel title strip below.
         /// </summary>
-        private Size _ItemSize = new Size(0xed, 160 + 0x23);
+        private Size _ItemSize = new Size(237, 160 + 35);
         /// <summary>
         /// The file types AttachmentListItem takes (its FileFilters).
         /// </summary>

@@ -20,7 +20,7 @@ namespace Dorvenix.BaoJiaTong.Controls
         private bool _DownloadComplete;
         private bool _UploadComplete;
         private bool _Selected;
-        private Size _ThumbSize = new Size(0xed, 160);
+        private Size _ThumbSize = new Size(237, 160);
         private int _Percent;
         private ListItemStatus _Status = ListItemStatus.Normal;
         private Image _SourceImage;
@@ -46,26 +46,26 @@ namespace Dorvenix.BaoJiaTong.Controls
             g.FillRectangle(Brushes.White, this._Rect);
             // The top area is the thumbnail, 35 pixels shorter than the tile. Those 35 pixels hold
             // a 5-pixel gap and a 30-pixel title strip.
-            Rectangle rect = new Rectangle(this._Rect.Left, this._Rect.Top, base.Rect.Width, base.Rect.Height - 0x23);
-            Rectangle rectangle2 = new Rectangle(this._Rect.Left, rect.Bottom + 5, this._Rect.Width, 30);
+            Rectangle rctThumb = new Rectangle(this._Rect.Left, this._Rect.Top, base.Rect.Width, base.Rect.Height - 35);
+            Rectangle rctTitle = new Rectangle(this._Rect.Left, rctThumb.Bottom + 5, this._Rect.Width, 30);
             if (this._Image != null)
             {
                 // The image is fitted 1 pixel inside each edge so the border drawn over it does
                 // not cover the picture.
-                Size size = ImageHelper.NewSize(rect.Width - 2, rect.Height - 2, this._Image.Width, this._Image.Height);
-                g.DrawImage(this._Image, ImageHelper.CenterRect(rect, size));
+                Size szImage = ImageHelper.NewSize(rctThumb.Width - 2, rctThumb.Height - 2, this._Image.Width, this._Image.Height);
+                g.DrawImage(this._Image, ImageHelper.CenterRect(rctThumb, szImage));
             }
             else if (this._Icon != null)
             {
-                Size size2 = ImageHelper.NewSize(rect.Width, rect.Height, this._Icon.Width, this._Icon.Height);
-                g.DrawIcon(this._Icon, ImageHelper.CenterRect(rect, size2));
+                Size szIcon = ImageHelper.NewSize(rctThumb.Width, rctThumb.Height, this._Icon.Width, this._Icon.Height);
+                g.DrawIcon(this._Icon, ImageHelper.CenterRect(rctThumb, szIcon));
             }
             if (this.Selected)
             {
                 Pen pen = new Pen(SystemBrushes.Highlight, 3f);
                 try
                 {
-                    g.DrawRectangle(pen, rect);
+                    g.DrawRectangle(pen, rctThumb);
                 }
                 finally
                 {
@@ -77,10 +77,10 @@ namespace Dorvenix.BaoJiaTong.Controls
             }
             else
             {
-                g.DrawRectangle(Pens.LightGray, rect);
+                g.DrawRectangle(Pens.LightGray, rctThumb);
             }
             g.MeasureString(this.StatusText, SystemFonts.DefaultFont);
-            Rectangle rct = ImageHelper.CenterRect(rect, new Size(rect.Width - 6, 30));
+            Rectangle rctStatus = ImageHelper.CenterRect(rctThumb, new Size(rctThumb.Width - 6, 30));
             // The status caption is drawn only for items with no stored record, that is, files
             // still on local disk.
             if ((((this.Status == ListItemStatus.Normal) || (this.Status == ListItemStatus.DownLoading)) || (this.Status == ListItemStatus.Uploading)) && (this._Upload == null))
@@ -88,22 +88,22 @@ namespace Dorvenix.BaoJiaTong.Controls
                 Brush brush = new SolidBrush(Color.FromArgb(250, SystemColors.Info));
                 try
                 {
-                    g.FillRectangle(brush, rct);
-                    StringFormat format = new StringFormat();
+                    g.FillRectangle(brush, rctStatus);
+                    StringFormat sfStatus = new StringFormat();
                     try
                     {
-                        format.Alignment = StringAlignment.Center;
-                        format.LineAlignment = StringAlignment.Center;
-                        g.DrawString(this.StatusText, SystemFonts.DefaultFont, SystemBrushes.InfoText, rct, format);
+                        sfStatus.Alignment = StringAlignment.Center;
+                        sfStatus.LineAlignment = StringAlignment.Center;
+                        g.DrawString(this.StatusText, SystemFonts.DefaultFont, SystemBrushes.InfoText, rctStatus, sfStatus);
                     }
                     finally
                     {
-                        if (format != null)
+                        if (sfStatus != null)
                         {
-                            format.Dispose();
+                            sfStatus.Dispose();
                         }
                     }
-                    g.DrawRectangle(SystemPens.InfoText, rct);
+                    g.DrawRectangle(SystemPens.InfoText, rctStatus);
                 }
                 finally
                 {
@@ -117,46 +117,46 @@ namespace Dorvenix.BaoJiaTong.Controls
             {
                 // The 8-pixel bar is placed 3 pixels below the caption box, which is centred in
                 // the thumbnail area.
-                Rectangle rectangle4 = new Rectangle(this._Rect.Left + 3, rct.Bottom + 3, this._Rect.Width - 6, 8);
-                this.DrawProgressBar(g, rectangle4, this._Percent);
+                Rectangle rctProgress = new Rectangle(this._Rect.Left + 3, rctStatus.Bottom + 3, this._Rect.Width - 6, 8);
+                this.DrawProgressBar(g, rctProgress, this._Percent);
             }
-            StringFormat format2 = new StringFormat();
+            StringFormat sfTitle = new StringFormat();
             try
             {
-                SizeF ef;
-                Rectangle rectangle6;
-                format2.Alignment = StringAlignment.Center;
-                format2.LineAlignment = StringAlignment.Near;
-                format2.Trimming = StringTrimming.EllipsisCharacter;
-                ef = g.MeasureString(this.FileTitle, SystemFonts.DefaultFont, rectangle2.Width, format2);
+                SizeF szTitle;
+                Rectangle rctFocus;
+                sfTitle.Alignment = StringAlignment.Center;
+                sfTitle.LineAlignment = StringAlignment.Near;
+                sfTitle.Trimming = StringTrimming.EllipsisCharacter;
+                szTitle = g.MeasureString(this.FileTitle, SystemFonts.DefaultFont, rctTitle.Width, sfTitle);
                 // The highlight box is sized to the measured title, capped at the 30-pixel strip
                 // height, and kept at the top of the strip.
-                Rectangle rectangle5 = ImageHelper.CenterRect(rectangle2, new Size((int)ef.Width, (int)ef.Height));
-                rectangle5.Y = rectangle2.Top;
-                if (rectangle5.Height > rectangle2.Height)
+                Rectangle rctHighlight = ImageHelper.CenterRect(rctTitle, new Size((int)szTitle.Width, (int)szTitle.Height));
+                rctHighlight.Y = rctTitle.Top;
+                if (rctHighlight.Height > rctTitle.Height)
                 {
-                    rectangle5.Height = rectangle2.Height;
+                    rctHighlight.Height = rctTitle.Height;
                 }
                 if (this.Selected)
                 {
-                    g.FillRectangle(SystemBrushes.Highlight, rectangle5);
-                    g.DrawString(this.FileTitle, SystemFonts.DefaultFont, SystemBrushes.HighlightText, rectangle2, format2);
-                    rectangle6 = rectangle5;
+                    g.FillRectangle(SystemBrushes.Highlight, rctHighlight);
+                    g.DrawString(this.FileTitle, SystemFonts.DefaultFont, SystemBrushes.HighlightText, rctTitle, sfTitle);
+                    rctFocus = rctHighlight;
                     // The focus rectangle is moved 1 pixel so it does not sit on the highlight
                     // edge.
-                    rectangle6.Offset(1, 1);
-                    ControlPaint.DrawFocusRectangle(g, rectangle6);
+                    rctFocus.Offset(1, 1);
+                    ControlPaint.DrawFocusRectangle(g, rctFocus);
                 }
                 else
                 {
-                    g.DrawString(this.FileTitle, SystemFonts.DefaultFont, Brushes.Black, rectangle2, format2);
+                    g.DrawString(this.FileTitle, SystemFonts.DefaultFont, Brushes.Black, rctTitle, sfTitle);
                 }
             }
             finally
             {
-                if (format2 != null)
+                if (sfTitle != null)
                 {
-                    format2.Dispose();
+                    sfTitle.Dispose();
                 }
             }
         }
@@ -167,8 +167,8 @@ namespace Dorvenix.BaoJiaTong.Controls
             // The filled width is proportional to the percent, using integer division. For
             // example, 50 percent of a 100-pixel inner width fills 50 pixels. Values outside 0 to
             // 100 are not clamped.
-            Rectangle rectangle = new Rectangle(rct.Left + 1, rct.Top + 1, (((rct.Width - 2) * nPsercent) / 100), rct.Height - 1);
-            g.FillRectangle(Brushes.Green, rectangle);
+            Rectangle rctFill = new Rectangle(rct.Left + 1, rct.Top + 1, (((rct.Width - 2) * nPsercent) / 100), rct.Height - 1);
+            g.FillRectangle(Brushes.Green, rctFill);
             g.DrawRectangle(Pens.DarkGreen, rct);
         }
 
@@ -186,13 +186,13 @@ namespace Dorvenix.BaoJiaTong.Controls
                     // gone, because identical uploads share one copy on disk.
                     if (ImgDAL.GetImgCountByMD5(this.Upload.IMd5) == 0)
                     {
-                        if (System.IO.File.Exists(this.Upload.ImgUrl))
+                        if (File.Exists(this.Upload.ImgUrl))
                         {
-                            System.IO.File.Delete(this.Upload.ImgUrl);
+                            File.Delete(this.Upload.ImgUrl);
                         }
-                        if (System.IO.File.Exists(this.Upload.ThumImgUrl))
+                        if (File.Exists(this.Upload.ThumImgUrl))
                         {
-                            System.IO.File.Delete(this.Upload.ThumImgUrl);
+                            File.Delete(this.Upload.ThumImgUrl);
                         }
                     }
                     return true;
@@ -234,7 +234,7 @@ namespace Dorvenix.BaoJiaTong.Controls
             if (this._Upload != null)
             {
                 this._Image = null;
-                if (System.IO.File.Exists(this._Upload.ThumImgUrl))
+                if (File.Exists(this._Upload.ThumImgUrl))
                 {
                     // The preview is copied into a new Bitmap and the source image is disposed.
                     // Image.FromFile keeps its file locked while the image lives, and Delete must
@@ -282,43 +282,42 @@ namespace Dorvenix.BaoJiaTong.Controls
                 model = ImgDAL.GetImgByMd5(fileMd);
                 if (model == null)
                 {
-                    string str;
+                    string filePath;
                     DateTime now = DateTime.Now;
                     // The stored name is the timestamp down to milliseconds plus the original
                     // extension, for example 20240105093012345.jpg.
-                    string str2 = now.ToString("yyyyMMddHHmmssfff") + oFile.LocalFile.Extension;
+                    string newName = now.ToString("yyyyMMddHHmmssfff") + oFile.LocalFile.Extension;
                     // The folder is the year and month joined with no separator, so January gives
                     // Img\20241 and November gives Img\202411.
-                    string str4 = @"\Img\" + DateTime.Now.Year + DateTime.Now.Month;
-                    str = Application.StartupPath + str4 + @"\" + str2;
+                    string newPath = @"\Img\" + DateTime.Now.Year + DateTime.Now.Month;
+                    filePath = Application.StartupPath + newPath + @"\" + newName;
                     // The copy and the preview are made only when the folder can be prepared; without
                     // it no record is added and the upload fails.
-                    if (FileHelper.PrepareDirectory(Application.StartupPath + str4))
+                    if (FileHelper.PrepareDirectory(Application.StartupPath + newPath))
                     {
-                        System.IO.File.Copy(oFile.LocalFile.FullName, str, true);
+                        File.Copy(oFile.LocalFile.FullName, filePath, true);
                         // The preview sits next to the copy under the same name with a thum_
                         // prefix, at 100 by 100.
                         if (oFile.FilType == eFileType.Image)
-                            ImageHelper.GenHighQulityThumbnail(str.Replace('\\', Path.DirectorySeparatorChar), (Application.StartupPath + str4 + @"\thum_" + str2).Replace('\\', Path.DirectorySeparatorChar), 100, 100);
+                            ImageHelper.GenHighQulityThumbnail(filePath.Replace('\\', Path.DirectorySeparatorChar), (Application.StartupPath + newPath + @"\thum_" + newName).Replace('\\', Path.DirectorySeparatorChar), 100, 100);
                     }
                     else
                     {
                         return false;
                     }
-                    ImgModel model2 = new ImgModel();
-                    model2.IMd5 = fileMd;
-                    model2.IModelId = qid;
-                    model2.IModelType = 0x2710;
-                    model2.IName = str2;
-                    model2.IOrgName = oFile.LocalFile.Name;
-                    model2.IPath = str4;
-                    model2.ITime = DateTime.Now;
-                    ImgModel model3 = model2;
-                    ImgDAL.AddImg(model3);
+                    ImgModel newModel = new ImgModel();
+                    newModel.IMd5 = fileMd;
+                    newModel.IModelId = qid;
+                    newModel.IModelType = (int)ModelType.报价;
+                    newModel.IName = newName;
+                    newModel.IOrgName = oFile.LocalFile.Name;
+                    newModel.IPath = newPath;
+                    newModel.ITime = DateTime.Now;
+                    ImgDAL.AddImg(newModel);
                     // The new id is taken as the highest id in the table after the insert, not
                     // from the insert itself.
-                    model3.IID = ImgDAL.GetMaxID();
-                    model = model3;
+                    newModel.IID = ImgDAL.GetMaxID();
+                    model = newModel;
                 }
                 else
                 {
@@ -330,7 +329,7 @@ namespace Dorvenix.BaoJiaTong.Controls
                 // switching to UploadComplete.
                 this.Status = ListItemStatus.Uploading;
                 this._Upload = model;
-                Thread.Sleep(0x3e8);
+                Thread.Sleep(1000);
                 this.Status = ListItemStatus.UploadComplete;
                 return true;
             }
@@ -438,7 +437,7 @@ namespace Dorvenix.BaoJiaTong.Controls
         {
             get
             {
-                string str = string.Empty;
+                string text = string.Empty;
                 switch (this.Status)
                 {
                     case ListItemStatus.Normal:
@@ -447,31 +446,31 @@ namespace Dorvenix.BaoJiaTong.Controls
                         // download. With both, it is empty.
                         if (this._Upload == null)
                         {
-                            str = "待上传";
+                            text = "待上传";
                         }
                         else if (this._LocolFile == null)
                         {
-                            str = "待下载";
+                            text = "待下载";
                         }
                         break;
 
                     case ListItemStatus.Uploading:
-                        str = "上传中";
+                        text = "上传中";
                         break;
 
                     case ListItemStatus.UploadComplete:
-                        str = "上传完成";
+                        text = "上传完成";
                         break;
 
                     case ListItemStatus.DownLoading:
-                        str = "正在下载...";
+                        text = "正在下载...";
                         break;
 
                     case ListItemStatus.DownloadComplete:
-                        str = "下载完成";
+                        text = "下载完成";
                         break;
                 }
-                return str;
+                return text;
             }
         }
     }

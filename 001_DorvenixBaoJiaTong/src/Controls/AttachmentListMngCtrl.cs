@@ -28,7 +28,7 @@ namespace Dorvenix.BaoJiaTong.Controls
             {
                 return;
             }
-            List<ImgModel> list = ImgDAL.GetAllImgsByModelTypeAndModelId(10000, QID);
+            List<ImgModel> list = ImgDAL.GetAllImgsByModelTypeAndModelId((int)ModelType.报价, QID);
             this.attachmentListCtrl1.Uploads = list;
             this.attachmentListCtrl1.QId = this.QID;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Dorvenix.BaoJiaTong.CodeHelper;
 using Dorvenix.BaoJiaTong.DAL;
 using Dorvenix.BaoJiaTong.Model;
 
@@ -40,13 +41,13 @@ namespace Dorvenix.BaoJiaTong.Controls
         {
             // Units come from dictionary type 1. DisplayMember and ValueMember are set before
             // DataSource so the binding uses them; an empty list leaves the box empty.
-            List<DicModel> dragonList = DicInfoDA.GetAllDicByType(1);
+            List<DicModel> unitList = DicInfoDA.GetAllDicByType((int)DicType.用量);
 
-            if (dragonList.Count > 0)
+            if (unitList.Count > 0)
             {
                 this.cbDosage.DisplayMember = "DName";
                 this.cbDosage.ValueMember = "Did";
-                this.cbDosage.DataSource = dragonList;
+                this.cbDosage.DataSource = unitList;
             }
         }
 

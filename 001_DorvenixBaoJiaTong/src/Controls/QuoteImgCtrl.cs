@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dorvenix.BaoJiaTong.Model;
 using System.IO;
+using Dorvenix.BaoJiaTong.CodeHelper;
 using Dorvenix.BaoJiaTong.CommonLib;
 using Dorvenix.BaoJiaTong.DAL;
 
@@ -37,9 +38,9 @@ namespace Dorvenix.BaoJiaTong.Controls
         /// </summary>
         private void GetImg()
         {
-            // 10000 must match the IModelType written in btnSelect_Click, or saved images will not
-            // be listed here.
-            List<ImgModel> imgs = ImgDAL.GetAllImgsByModelTypeAndModelId(10000, QId);
+            // The type must match the IModelType written in btnSelect_Click, or saved images will
+            // not be listed here.
+            List<ImgModel> imgs = ImgDAL.GetAllImgsByModelTypeAndModelId((int)ModelType.报价, QId);
             PictureBox picbox = null;
             Label label = null;
             LinkLabel delete = null;
@@ -51,8 +52,8 @@ namespace Dorvenix.BaoJiaTong.Controls
                 picbox = new PictureBox();
                 //根据获取的图片的相对路径及文件名获取图片以显示数图片缩略图
                 picbox.Image = Image.FromFile(curFilePath + img.IPath + "\\" + img.IName);
-                picbox.Size = new System.Drawing.Size(100, 50);
-                picbox.Location = new System.Drawing.Point(36, y);
+                picbox.Size = new Size(100, 50);
+                picbox.Location = new Point(36, y);
                 // The picture, link and label share IID as Tag. The delete handler finds all three
                 // by it.
                 picbox.Tag = img.IID;
@@ -68,7 +69,7 @@ namespace Dorvenix.BaoJiaTong.Controls
                 delete.AutoSize = true;
                 delete.Tag = img.IID;
                 delete.LinkClicked+=new LinkLabelLinkClickedEventHandler(lkDeletePic_LinkClicked);
-                delete.Location = new System.Drawing.Point(36, y);
+                delete.Location = new Point(36, y);
                 this.Controls.Add(delete);
 
                 y += 10;
@@ -78,7 +79,7 @@ namespace Dorvenix.BaoJiaTong.Controls
                 label.Text = img.IOrgName;
                 label.AutoSize = true;
                 label.Tag = img.IID;
-                label.Location = new System.Drawing.Point(36, y);
+                label.Location = new Point(36, y);
                 this.Controls.Add(label);
 
                 y += 10;
@@ -129,7 +130,7 @@ namespace Dorvenix.BaoJiaTong.Controls
                     {
                         IMd5 = fileMd5,
                         IModelId = QId,//当前报价单的ID
-                        IModelType = 10000,
+                        IModelType = (int)ModelType.报价,
                         IName = newName,
                         IOrgName = fileInfo.Name,
                         IPath = newPath,//相对路径
@@ -148,8 +149,8 @@ namespace Dorvenix.BaoJiaTong.Controls
                 PictureBox picbox = new PictureBox();
                 //尝试使用原图不采用缩略图
                 picbox.Image = Image.FromFile(fileInfo.FullName);
-                picbox.Size = new System.Drawing.Size(100, 50);
-                picbox.Location = new System.Drawing.Point(36, y);
+                picbox.Size = new Size(100, 50);
+                picbox.Location = new Point(36, y);
                 picbox.SizeMode = PictureBoxSizeMode.StretchImage;
                 this.Controls.Add(picbox);
 
@@ -162,7 +163,7 @@ namespace Dorvenix.BaoJiaTong.Controls
                 // earlier copy.
                 lbImgName.Text = imgModel != null ? imgModel.IOrgName : fileInfo.Name;
                 lbImgName.AutoSize = true;
-                lbImgName.Location = new System.Drawing.Point(36, y);
+                lbImgName.Location = new Point(36, y);
                 this.Controls.Add(lbImgName);
 
                 y += 10;
@@ -181,7 +182,7 @@ namespace Dorvenix.BaoJiaTong.Controls
         /// </summary>
         private void lkDeletePic_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (MessageBox.Show("您确定要删除该图片吗?", "删除提示", MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.Yes)
+            if (MessageBox.Show("您确定要删除该图片吗?", "删除提示", MessageBoxButtons.YesNo) != DialogResult.Yes)
             {
                 return;
             }

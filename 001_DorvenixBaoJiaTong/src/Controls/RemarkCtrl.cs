@@ -1,6 +1,7 @@
 namespace Dorvenix.BaoJiaTong.Controls
 {
     using Dorvenix.BaoJiaTong.BLL;
+    using Dorvenix.BaoJiaTong.CodeHelper;
     using Dorvenix.BaoJiaTong.CommonLib.Controls;
     using Dorvenix.BaoJiaTong.DAL;
     using Dorvenix.BaoJiaTong.Model;
@@ -14,7 +15,7 @@ namespace Dorvenix.BaoJiaTong.Controls
     {
         private IContainer components;
         private int objectId;
-        private int objectType = 0x2710;
+        private int objectType = (int)RemarkType.报价;
         private DataGridViewTextBoxColumn Column1;
         private DataGridViewTextBoxColumn Column2;
         private DataGridViewTextBoxColumn Column4;
@@ -125,15 +126,15 @@ namespace Dorvenix.BaoJiaTong.Controls
             this.bgvSource.ColumnHeadersHeight = 30;
             this.bgvSource.Columns.AddRange(new DataGridViewColumn[] { this.Column1, this.Column2, this.Column4 });
             this.bgvSource.Dock = DockStyle.Fill;
-            this.bgvSource.GridColor = System.Drawing.Color.FromArgb(0xe0, 0xe0, 0xe0);
+            this.bgvSource.GridColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.bgvSource.Location = new System.Drawing.Point(0, 30);
             this.bgvSource.MultiSelect = false;
             this.bgvSource.Name = "bgvSource";
             this.bgvSource.ReadOnly = true;
             this.bgvSource.RowHeadersVisible = false;
-            this.bgvSource.RowTemplate.Height = 0x17;
+            this.bgvSource.RowTemplate.Height = 23;
             this.bgvSource.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.bgvSource.Size = new System.Drawing.Size(0x31c, 0x23b);
+            this.bgvSource.Size = new System.Drawing.Size(796, 571);
             this.bgvSource.TabIndex = 9;
             this.bgvSource.CellClick += new DataGridViewCellEventHandler(this.bgvSource_CellClick);
             this.bgvSource.CellDoubleClick += new DataGridViewCellEventHandler(this.bgvSource_CellDoubleClick);
@@ -142,7 +143,7 @@ namespace Dorvenix.BaoJiaTong.Controls
             this.tsbDelete.Image = Resources.del;
             this.tsbDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbDelete.Name = "tsbDelete";
-            this.tsbDelete.Size = new System.Drawing.Size(0x31, 0x1b);
+            this.tsbDelete.Size = new System.Drawing.Size(49, 27);
             this.tsbDelete.Text = "删除";
             this.tsbDelete.Click += new EventHandler(this.tsbDelete_Click);
             this.toolStripSeparator1.Name = "toolStripSeparator1";
@@ -150,7 +151,7 @@ namespace Dorvenix.BaoJiaTong.Controls
             this.tsbAdd.Image = Resources.add;
             this.tsbAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.tsbAdd.Name = "tsbAdd";
-            this.tsbAdd.Size = new System.Drawing.Size(0x49, 0x1b);
+            this.tsbAdd.Size = new System.Drawing.Size(73, 27);
             this.tsbAdd.Text = "新增备注";
             this.tsbAdd.Click += new EventHandler(this.tsbAdd_Click);
             this.toolStrip1.AutoSize = false;
@@ -158,7 +159,7 @@ namespace Dorvenix.BaoJiaTong.Controls
             this.toolStrip1.Items.AddRange(new ToolStripItem[] { this.tsbAdd, this.toolStripSeparator1, this.tsbView, this.tsbDelete });
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
-            this.toolStrip1.Size = new System.Drawing.Size(0x31c, 30);
+            this.toolStrip1.Size = new System.Drawing.Size(796, 30);
             this.toolStrip1.TabIndex = 8;
             this.toolStrip1.Text = "toolStrip1";
             this.Column1.HeaderText = "备注事项";
@@ -178,7 +179,7 @@ namespace Dorvenix.BaoJiaTong.Controls
             base.Controls.Add(this.bgvSource);
             base.Controls.Add(this.toolStrip1);
             base.Name = "RemarkCtrl";
-            base.Size = new System.Drawing.Size(0x31c, 0x259);
+            base.Size = new System.Drawing.Size(796, 601);
             base.Load += new EventHandler(this.RemarkCtrl_Load);
             ((ISupportInitialize)this.bgvSource).EndInit();
             this.toolStrip1.ResumeLayout(false);
