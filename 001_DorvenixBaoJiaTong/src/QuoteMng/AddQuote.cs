@@ -1265,10 +1265,10 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 
 		private void InitTextBoxRemind()
 		{
-			this.remind.InitAutoCompleteCustomSource(this.txtQStyleNo, 1);
-			this.remind.InitAutoCompleteCustomSource(this.txtQStyle, 2);
-			this.remind.InitAutoCompleteCustomSource(this.txtUName, 3);
-			this.remind.InitAutoCompleteCustomSource(this.txtGUName, 4);
+			this.remind.InitAutoCompleteCustomSource(this.txtQStyleNo, (int)RemindTypeEnum.款号);
+			this.remind.InitAutoCompleteCustomSource(this.txtQStyle, (int)RemindTypeEnum.款式);
+			this.remind.InitAutoCompleteCustomSource(this.txtUName, (int)RemindTypeEnum.制单人);
+			this.remind.InitAutoCompleteCustomSource(this.txtGUName, (int)RemindTypeEnum.跟单人);
 		}
 
 		protected override void OnLoad(EventArgs e)
@@ -1285,15 +1285,15 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 		private void AddQuote_Load(object sender, EventArgs e)
 		{
 			// Dictionary type 1 supplies the units; the same list is bound to both combo columns.
-			IEnumerable<DicModel> allDicByType = DicInfoDA.GetAllDicByType(1);
-			DataGridViewComboBoxColumn dataGridViewComboBoxColumn = this.bgvAccessory.Columns["dgvAccessoryDosageUnit"] as DataGridViewComboBoxColumn;
-			dataGridViewComboBoxColumn.DisplayMember = "DName";
-			dataGridViewComboBoxColumn.DataPropertyName = "DName";
-			dataGridViewComboBoxColumn.DataSource = allDicByType;
-			DataGridViewComboBoxColumn dataGridViewComboBoxColumn2 = this.bgvFabric.Columns["dgvFabricDosageUnit"] as DataGridViewComboBoxColumn;
-			dataGridViewComboBoxColumn2.DisplayMember = "DName";
-			dataGridViewComboBoxColumn2.DataPropertyName = "DName";
-			dataGridViewComboBoxColumn2.DataSource = allDicByType;
+			IEnumerable<DicModel> units = DicInfoDA.GetAllDicByType((int)DicEnumnType.用量单位);
+			DataGridViewComboBoxColumn accessoryUnitColumn = this.bgvAccessory.Columns["dgvAccessoryDosageUnit"] as DataGridViewComboBoxColumn;
+			accessoryUnitColumn.DisplayMember = "DName";
+			accessoryUnitColumn.DataPropertyName = "DName";
+			accessoryUnitColumn.DataSource = units;
+			DataGridViewComboBoxColumn fabricUnitColumn = this.bgvFabric.Columns["dgvFabricDosageUnit"] as DataGridViewComboBoxColumn;
+			fabricUnitColumn.DisplayMember = "DName";
+			fabricUnitColumn.DataPropertyName = "DName";
+			fabricUnitColumn.DataSource = units;
 			// Defaults are set before LoadQuote so a loaded quote replaces them.
 			this.SetDefaultItem();
 			// In new mode copying is allowed; preview stays off until the quote is saved.
@@ -1433,7 +1433,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			this.txtQNumber.Text = "0";
 			this.lblTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
 			this.attachmentListMngCtrl1.QID = 0;
-			this.remarkCtrl1.ObjectType = 10000;
+			this.remarkCtrl1.ObjectType = (int)RemarkType.报价;
 			this.remarkCtrl1.ObjectId = 0;
 			// Both rates restart at 0 here, not at the designer default of 10.
 			this.txtProfitLv.Text = "0";
@@ -1483,12 +1483,12 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			// Values are recorded for autocomplete under keys 1 txtQStyleNo, 2 txtQStyle, 3
 			// txtUName and 4 txtGUName, the same keys InitTextBoxRemind loads. The lists are then
 			// reloaded so new entries show at once.
-			this.remind.Remind(this.txtQStyleNo.Text.Trim(), 1);
-			this.remind.Remind(this.txtQStyle.Text.Trim(), 2);
-			this.remind.Remind(this.txtUName.Text.Trim(), 3);
-			this.remind.Remind(this.txtGUName.Text.Trim(), 4);
+			this.remind.Remind(this.txtQStyleNo.Text.Trim(), (int)RemindTypeEnum.款号);
+			this.remind.Remind(this.txtQStyle.Text.Trim(), (int)RemindTypeEnum.款式);
+			this.remind.Remind(this.txtUName.Text.Trim(), (int)RemindTypeEnum.制单人);
+			this.remind.Remind(this.txtGUName.Text.Trim(), (int)RemindTypeEnum.跟单人);
 			this.InitTextBoxRemind();
-			List<QuoteItem> list = new List<QuoteItem>();
+			List<QuoteItem> fabricItems = new List<QuoteItem>();
 			// Rows.Count - 1 skips the new-row placeholder. An empty loss is written back to the
 			// grid as "0" before parsing. Any row with a null or non-numeric dosage, price or
 			// amount aborts the whole save before anything is written.
@@ -1525,10 +1525,10 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				quoteItem.DosageText = this.bgvFabric.Rows[i].Cells[6].Value.ToString();
 				quoteItem.Price = UtilityFun.StringConvertDecimal(this.bgvFabric.Rows[i].Cells[7].Value.ToString());
 				quoteItem.Moeny = UtilityFun.StringConvertDecimal(this.bgvFabric.Rows[i].Cells[8].Value.ToString());
-				list.Add(quoteItem);
+				fabricItems.Add(quoteItem);
 			}
-			quoteModel.QuoteXML.面料类 = list;
-			List<QuoteItem> list2 = new List<QuoteItem>();
+			quoteModel.QuoteXML.面料类 = fabricItems;
+			List<QuoteItem> accessoryItems = new List<QuoteItem>();
 			for (int i = 0; i < this.bgvAccessory.Rows.Count - 1; i++)
 			{
 				QuoteItem quoteItem = new QuoteItem();
@@ -1561,10 +1561,10 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				quoteItem.DosageText = this.bgvAccessory.Rows[i].Cells[6].Value.ToString();
 				quoteItem.Price = UtilityFun.StringConvertDecimal(this.bgvAccessory.Rows[i].Cells[7].Value.ToString());
 				quoteItem.Moeny = UtilityFun.StringConvertDecimal(this.bgvAccessory.Rows[i].Cells[8].Value.ToString());
-				list2.Add(quoteItem);
+				accessoryItems.Add(quoteItem);
 			}
-			quoteModel.QuoteXML.辅料类 = list2;
-			List<QuoteItem> list3 = new List<QuoteItem>();
+			quoteModel.QuoteXML.辅料类 = accessoryItems;
+			List<QuoteItem> processItems = new List<QuoteItem>();
 			// Process rows keep only name and price.
 			for (int i = 0; i < this.bgvProcess.Rows.Count - 1; i++)
 			{
@@ -1576,9 +1576,9 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 					return false;
 				}
 				quoteItem.Price = UtilityFun.StringConvertDecimal(this.bgvProcess.Rows[i].Cells[1].Value.ToString());
-				list3.Add(quoteItem);
+				processItems.Add(quoteItem);
 			}
-			quoteModel.QuoteXML.加工类 = list3;
+			quoteModel.QuoteXML.加工类 = processItems;
 			// A copy always goes down the insert path, because isCopy is checked here even though
 			// this.quote points at the quote it was copied from. The source quote is never
 			// updated.
@@ -1598,7 +1598,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 					}
 					this.tsbCopyOrder.Enabled = false;
 					this.tsbPrint.Enabled = true;
-					this.remarkCtrl1.ObjectType = 10000;
+					this.remarkCtrl1.ObjectType = (int)RemarkType.报价;
 					this.remarkCtrl1.ObjectId = quoteModel.QID;
 					this.attachmentListMngCtrl1.QID = quoteModel.QID;
 					this.isCopy = false;
@@ -1618,9 +1618,9 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				// The image tags are rebuilt from the images stored for this quote (model type
 				// 10000) so the saved HTML matches the attachments. An insert saves an empty
 				// string, since a new record has no images yet.
-				List<ImgModel> allImgsByModelTypeAndModelId = ImgDAL.GetAllImgsByModelTypeAndModelId(10000, this.quote.QID);
+				List<ImgModel> imgs = ImgDAL.GetAllImgsByModelTypeAndModelId((int)ModelType.报价, this.quote.QID);
 				StringBuilder stringBuilder = new StringBuilder();
-				foreach (ImgModel imgModel in allImgsByModelTypeAndModelId)
+				foreach (ImgModel imgModel in imgs)
 				{
 					stringBuilder.Append("<img src=\"file:///" + imgModel.ImgUrl + "\">");
 				}
@@ -1702,9 +1702,9 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			}
 			// Image tags are rebuilt into the in-memory quote so images added since the last save
 			// are included.
-			List<ImgModel> allImgsByModelTypeAndModelId = ImgDAL.GetAllImgsByModelTypeAndModelId(10000, this.quote.QID);
+			List<ImgModel> imgs = ImgDAL.GetAllImgsByModelTypeAndModelId((int)ModelType.报价, this.quote.QID);
 			StringBuilder stringBuilder = new StringBuilder();
-			foreach (ImgModel imgModel in allImgsByModelTypeAndModelId)
+			foreach (ImgModel imgModel in imgs)
 			{
 				stringBuilder.Append("<img src=\"file:///" + imgModel.ImgUrl + "\">");
 			}
@@ -1720,16 +1720,16 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 		private void BindMian(QuoteItem model, DataGridViewRow row)
 		{
 			row.Tag = model;
-			int num = 0;
-			row.Cells[num++].Value = model.Name;
-			row.Cells[num++].Value = model.Location;
-			row.Cells[num++].Value = model.Guige;
-			row.Cells[num++].Value = model.Supplier;
-			row.Cells[num++].Value = ((model.Loss == 0.0) ? "" : (model.Loss + "%"));
-			row.Cells[num++].Value = model.Dosage;
-			row.Cells[num++].Value = model.DosageText;
-			row.Cells[num++].Value = model.Price.ToString(this.moneyTail);
-			row.Cells[num++].Value = model.Moeny.ToString(this.moneyTail);
+			int col = 0;
+			row.Cells[col++].Value = model.Name;
+			row.Cells[col++].Value = model.Location;
+			row.Cells[col++].Value = model.Guige;
+			row.Cells[col++].Value = model.Supplier;
+			row.Cells[col++].Value = ((model.Loss == 0.0) ? "" : (model.Loss + "%"));
+			row.Cells[col++].Value = model.Dosage;
+			row.Cells[col++].Value = model.DosageText;
+			row.Cells[col++].Value = model.Price.ToString(this.moneyTail);
+			row.Cells[col++].Value = model.Moeny.ToString(this.moneyTail);
 		}
 
 		/// <summary>
@@ -1739,28 +1739,28 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 		/// </summary>
 		private void UpdateMoney(DataGridView bgv)
 		{
-			decimal num = 0m;
+			decimal total = 0m;
 			int index = bgv.ColumnCount - 1;
 			for (int i = 0; i < bgv.Rows.Count; i++)
 			{
 				if (bgv.Rows[i].Cells[index].Value != null && UtilityFun.IsDecimal(bgv.Rows[i].Cells[index].Value.ToString()))
 				{
-					num += UtilityFun.StringConvertDecimal(bgv.Rows[i].Cells[index].Value.ToString());
+					total += UtilityFun.StringConvertDecimal(bgv.Rows[i].Cells[index].Value.ToString());
 				}
 			}
 			if (bgv.Name == this.bgvFabric.Name)
 			{
-				this.lblFabriceTotal.Text = num.ToString(this.moneyTail);
+				this.lblFabriceTotal.Text = total.ToString(this.moneyTail);
 				return;
 			}
 			if (bgv.Name == this.bgvAccessory.Name)
 			{
-				this.lblAccessoryTotal.Text = num.ToString(this.moneyTail);
+				this.lblAccessoryTotal.Text = total.ToString(this.moneyTail);
 				return;
 			}
 			if (bgv.Name == this.bgvProcess.Name)
 			{
-				this.lblProcess.Text = num.ToString(this.moneyTail);
+				this.lblProcess.Text = total.ToString(this.moneyTail);
 			}
 		}
 
@@ -1770,9 +1770,9 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 		private void BindJia(QuoteItem model, DataGridViewRow row)
 		{
 			row.Tag = model;
-			int num = 0;
-			row.Cells[num++].Value = model.Name;
-			row.Cells[num++].Value = model.Price.ToString(this.moneyTail) + " " + model.DosageText;
+			int col = 0;
+			row.Cells[col++].Value = model.Name;
+			row.Cells[col++].Value = model.Price.ToString(this.moneyTail) + " " + model.DosageText;
 		}
 
 		private void tsbFabricDelete_Click(object sender, EventArgs e)
@@ -2057,7 +2057,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 					MessageBox.Show("请先保存报价信息后才能添加备忘信息", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;
 				}
-				this.remarkCtrl1.ObjectType = 10000;
+				this.remarkCtrl1.ObjectType = (int)RemarkType.报价;
 				this.remarkCtrl1.ObjectId = this.quote.QID;
 				panel = this.pnlRemark;
 				panel.Location = this.panel1.Location;
@@ -2150,8 +2150,8 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 		/// </summary>
 		private void lblFabriceTotal_TextChanged(object sender, EventArgs e)
 		{
-			decimal d = Convert.ToDecimal(this.lblFabriceTotal.Text) + Convert.ToDecimal(this.lblAccessoryTotal.Text) + Convert.ToDecimal(this.lblProcess.Text);
-			this.txtQTotal.Text = d.ToString(this.moneyTail);
+			decimal total = Convert.ToDecimal(this.lblFabriceTotal.Text) + Convert.ToDecimal(this.lblAccessoryTotal.Text) + Convert.ToDecimal(this.lblProcess.Text);
+			this.txtQTotal.Text = total.ToString(this.moneyTail);
 		}
 
 		/// <summary>
@@ -2168,16 +2168,16 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			{
 				return;
 			}
-			double num = Convert.ToDouble(this.txtQTotal.Text.Trim());
-			double num2 = num * (Convert.ToDouble(this.txtProfitLv.Text.Trim()) / 100.0);
-			this.txtProfit.Text = num2.ToString(this.moneyTail);
-			double num3 = num + num2;
-			this.txtSalesPrice.Text = num3.ToString(this.moneyTail);
+			double total = Convert.ToDouble(this.txtQTotal.Text.Trim());
+			double profit = total * (Convert.ToDouble(this.txtProfitLv.Text.Trim()) / 100.0);
+			this.txtProfit.Text = profit.ToString(this.moneyTail);
+			double salesPrice = total + profit;
+			this.txtSalesPrice.Text = salesPrice.ToString(this.moneyTail);
 			if (!UtilityFun.IsDecimal(this.txtSalesTaxLv.Text))
 			{
 				return;
 			}
-			this.txtSalesPriceTax.Text = ((num3 * (Convert.ToDouble(this.txtSalesTaxLv.Text.Trim()) / 100.0) + num3).ToString(this.moneyTail));
+			this.txtSalesPriceTax.Text = ((salesPrice * (Convert.ToDouble(this.txtSalesTaxLv.Text.Trim()) / 100.0) + salesPrice).ToString(this.moneyTail));
 		}
 
 		private void ForbidSort(DataGridView bgv)
@@ -2199,8 +2199,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			if (quoteCopy.ShowDialog() == DialogResult.OK)
 			{
 				this.isCopy = true;
-				QuoteModel quoteInfo = QuoteCopy.quoteInfo;
-				this.quote = quoteInfo;
+				this.quote = QuoteCopy.quoteInfo;
 				if (this.quote != null)
 				{
 					this.LoadQuote();
@@ -2414,16 +2413,13 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				}
 				bgv.Rows[e.RowIndex].Cells[i].Style.BackColor = SystemColors.Window; //如果没有错误就需要把颜色更正回去不然就会一只是粉色
 			}
-			decimal d = 0m;
-			decimal d2 = 0m;
-			decimal d3 = 0m;
-			d = (bgv.Rows[e.RowIndex].Cells[4].Value.ToString() == "") ? 0m : UtilityFun.StringConvertDecimal(bgv.Rows[e.RowIndex].Cells[4].Value.ToString().Replace("%", ""));
-			d2 = UtilityFun.StringConvertDecimal(bgv.Rows[e.RowIndex].Cells[5].Value.ToString());
-			d3 = UtilityFun.StringConvertDecimal(bgv.Rows[e.RowIndex].Cells[7].Value.ToString());
+			decimal loss = (bgv.Rows[e.RowIndex].Cells[4].Value.ToString() == "") ? 0m : UtilityFun.StringConvertDecimal(bgv.Rows[e.RowIndex].Cells[4].Value.ToString().Replace("%", ""));
+			decimal dosage = UtilityFun.StringConvertDecimal(bgv.Rows[e.RowIndex].Cells[5].Value.ToString());
+			decimal price = UtilityFun.StringConvertDecimal(bgv.Rows[e.RowIndex].Cells[7].Value.ToString());
 			// Amount = dosage × (1 + loss/100) × unit price, written to the last column. Example:
 			// dosage 2, loss "5%" and price 12.5 give 2 × 1.05 × 12.5 = 26.25. An empty loss
 			// counts as 0.
-			bgv.Rows[e.RowIndex].Cells[bgv.ColumnCount - 1].Value = (d2 * (1m + d / 100m) * d3).ToString(this.moneyTail);
+			bgv.Rows[e.RowIndex].Cells[bgv.ColumnCount - 1].Value = (dosage * (1m + loss / 100m) * price).ToString(this.moneyTail);
 			this.UpdateMoney(bgv);
 		}
 
@@ -2477,88 +2473,88 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 
 		private void bgvFabric_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
 		{
-			this.TextBoxRemind(this.bgvFabric.CurrentCell.ColumnIndex, e, 10000);
+			this.TextBoxRemind(this.bgvFabric.CurrentCell.ColumnIndex, e, QuoteItemType.面料类);
 		}
 
 		/// <summary>
-		/// Sets up autocomplete for grid columns 0 to 3. QuoteItem 10000 selects the fabric lists
-		/// and 10001 the accessory lists: name 5/6, location 12/13, spec 9/10, supplier 7/8.
+		/// Sets up autocomplete for grid columns 0 to 3. itemType 面料类 selects the fabric lists
+		/// and 辅料类 the accessory lists: name 5/6, location 12/13, spec 9/10, supplier 7/8.
 		/// SaveTextBoxRemind must use the same pairs or values feed the wrong list. Other columns
 		/// get autocomplete turned off, because the grid reuses one editing TextBox across columns.
 		/// </summary>
-		private void TextBoxRemind(int ColumnIndex, DataGridViewEditingControlShowingEventArgs e, int QuoteItem)
+		private void TextBoxRemind(int ColumnIndex, DataGridViewEditingControlShowingEventArgs e, QuoteItemType itemType)
 		{
 			if (ColumnIndex == 0)
 			{
 				TextBox textBox = e.Control as TextBox;
 				textBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
 				textBox.AutoCompleteSource = AutoCompleteSource.CustomSource;
-				if (QuoteItem == 10000)
+				if (itemType == QuoteItemType.面料类)
 				{
-					this.remind.InitAutoCompleteCustomSource(textBox, 5);
+					this.remind.InitAutoCompleteCustomSource(textBox, (int)RemindTypeEnum.面料名称);
 					return;
 				}
-				if (QuoteItem == 10001)
+				if (itemType == QuoteItemType.辅料类)
 				{
-					this.remind.InitAutoCompleteCustomSource(textBox, 6);
+					this.remind.InitAutoCompleteCustomSource(textBox, (int)RemindTypeEnum.辅料名称);
 					return;
 				}
 			}
 			else if (ColumnIndex == 1)
 			{
-				TextBox textBox2 = e.Control as TextBox;
-				textBox2.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-				textBox2.AutoCompleteSource = AutoCompleteSource.CustomSource;
-				if (QuoteItem == 10000)
+				TextBox textBox = e.Control as TextBox;
+				textBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+				textBox.AutoCompleteSource = AutoCompleteSource.CustomSource;
+				if (itemType == QuoteItemType.面料类)
 				{
-					this.remind.InitAutoCompleteCustomSource(textBox2, 12);
+					this.remind.InitAutoCompleteCustomSource(textBox, (int)RemindTypeEnum.面料位置);
 					return;
 				}
-				if (QuoteItem == 10001)
+				if (itemType == QuoteItemType.辅料类)
 				{
-					this.remind.InitAutoCompleteCustomSource(textBox2, 13);
+					this.remind.InitAutoCompleteCustomSource(textBox, (int)RemindTypeEnum.辅料位置);
 					return;
 				}
 			}
 			else if (ColumnIndex == 2)
 			{
-				TextBox textBox3 = e.Control as TextBox;
-				textBox3.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-				textBox3.AutoCompleteSource = AutoCompleteSource.CustomSource;
-				if (QuoteItem == 10000)
+				TextBox textBox = e.Control as TextBox;
+				textBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+				textBox.AutoCompleteSource = AutoCompleteSource.CustomSource;
+				if (itemType == QuoteItemType.面料类)
 				{
-					this.remind.InitAutoCompleteCustomSource(textBox3, 9);
+					this.remind.InitAutoCompleteCustomSource(textBox, (int)RemindTypeEnum.面料规格);
 					return;
 				}
-				if (QuoteItem == 10001)
+				if (itemType == QuoteItemType.辅料类)
 				{
-					this.remind.InitAutoCompleteCustomSource(textBox3, 10);
+					this.remind.InitAutoCompleteCustomSource(textBox, (int)RemindTypeEnum.辅料规格);
 					return;
 				}
 			}
 			else if (ColumnIndex == 3)
 			{
-				TextBox textBox4 = e.Control as TextBox;
-				textBox4.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-				textBox4.AutoCompleteSource = AutoCompleteSource.CustomSource;
-				if (QuoteItem == 10000)
+				TextBox textBox = e.Control as TextBox;
+				textBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+				textBox.AutoCompleteSource = AutoCompleteSource.CustomSource;
+				if (itemType == QuoteItemType.面料类)
 				{
-					this.remind.InitAutoCompleteCustomSource(textBox4, 7);
+					this.remind.InitAutoCompleteCustomSource(textBox, (int)RemindTypeEnum.面料供应商);
 					return;
 				}
-				if (QuoteItem == 10001)
+				if (itemType == QuoteItemType.辅料类)
 				{
-					this.remind.InitAutoCompleteCustomSource(textBox4, 8);
+					this.remind.InitAutoCompleteCustomSource(textBox, (int)RemindTypeEnum.辅料供应商);
 					return;
 				}
 			}
 			else
 			{
-				TextBox textBox5 = e.Control as TextBox;
-				if (textBox5 != null)
+				TextBox textBox = e.Control as TextBox;
+				if (textBox != null)
 				{
-					textBox5.AutoCompleteMode = AutoCompleteMode.None;
-					textBox5.AutoCompleteSource = AutoCompleteSource.None;
+					textBox.AutoCompleteMode = AutoCompleteMode.None;
+					textBox.AutoCompleteSource = AutoCompleteSource.None;
 				}
 			}
 		}
@@ -2567,7 +2563,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 		/// Records a committed cell value under the key TextBoxRemind reads for that column; null
 		/// values are ignored.
 		/// </summary>
-		private void SaveTextBoxRemind(BaseGridView bgv, DataGridViewCellEventArgs e, int QuoteItem)
+		private void SaveTextBoxRemind(BaseGridView bgv, DataGridViewCellEventArgs e, QuoteItemType itemType)
 		{
 			if (bgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null)
 			{
@@ -2576,60 +2572,60 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			string text = bgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 			if (e.ColumnIndex == 0)
 			{
-				if (QuoteItem == 10000)
+				if (itemType == QuoteItemType.面料类)
 				{
-					this.remind.Remind(text, 5);
+					this.remind.Remind(text, (int)RemindTypeEnum.面料名称);
 					return;
 				}
-				if (QuoteItem == 10001)
+				if (itemType == QuoteItemType.辅料类)
 				{
-					this.remind.Remind(text, 6);
+					this.remind.Remind(text, (int)RemindTypeEnum.辅料名称);
 					return;
 				}
 			}
 			else if (e.ColumnIndex == 1)
 			{
-				if (QuoteItem == 10000)
+				if (itemType == QuoteItemType.面料类)
 				{
-					this.remind.Remind(text, 12);
+					this.remind.Remind(text, (int)RemindTypeEnum.面料位置);
 					return;
 				}
-				if (QuoteItem == 10001)
+				if (itemType == QuoteItemType.辅料类)
 				{
-					this.remind.Remind(text, 13);
+					this.remind.Remind(text, (int)RemindTypeEnum.辅料位置);
 					return;
 				}
 			}
 			else if (e.ColumnIndex == 2)
 			{
-				if (QuoteItem == 10000)
+				if (itemType == QuoteItemType.面料类)
 				{
-					this.remind.Remind(text, 9);
+					this.remind.Remind(text, (int)RemindTypeEnum.面料规格);
 					return;
 				}
-				if (QuoteItem == 10001)
+				if (itemType == QuoteItemType.辅料类)
 				{
-					this.remind.Remind(text, 10);
+					this.remind.Remind(text, (int)RemindTypeEnum.辅料规格);
 					return;
 				}
 			}
 			else if (e.ColumnIndex == 3)
 			{
-				if (QuoteItem == 10000)
+				if (itemType == QuoteItemType.面料类)
 				{
-					this.remind.Remind(text, 7);
+					this.remind.Remind(text, (int)RemindTypeEnum.面料供应商);
 					return;
 				}
-				if (QuoteItem == 10001)
+				if (itemType == QuoteItemType.辅料类)
 				{
-					this.remind.Remind(text, 8);
+					this.remind.Remind(text, (int)RemindTypeEnum.辅料供应商);
 				}
 			}
 		}
 
 		private void bgvAccessory_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
 		{
-			this.TextBoxRemind(this.bgvAccessory.CurrentCell.ColumnIndex, e, 10001);
+			this.TextBoxRemind(this.bgvAccessory.CurrentCell.ColumnIndex, e, QuoteItemType.辅料类);
 		}
 
 		/// <summary>
@@ -2643,7 +2639,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				TextBox textBox = e.Control as TextBox;
 				textBox.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
 				textBox.AutoCompleteSource = AutoCompleteSource.CustomSource;
-				this.remind.InitAutoCompleteCustomSource(textBox, 11);
+				this.remind.InitAutoCompleteCustomSource(textBox, (int)RemindTypeEnum.加工名称);
 				return;
 			}
 			TextBox textBox2 = e.Control as TextBox;
@@ -2660,7 +2656,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			{
 				return;
 			}
-			this.SaveTextBoxRemind(this.bgvFabric, e, 10000);
+			this.SaveTextBoxRemind(this.bgvFabric, e, QuoteItemType.面料类);
 		}
 
 		private void bgvAccessory_CellValidated(object sender, DataGridViewCellEventArgs e)
@@ -2669,14 +2665,14 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			{
 				return;
 			}
-			this.SaveTextBoxRemind(this.bgvAccessory, e, 10001);
+			this.SaveTextBoxRemind(this.bgvAccessory, e, QuoteItemType.辅料类);
 		}
 
 		private void bgvProcess_CellValidated(object sender, DataGridViewCellEventArgs e)
 		{
 			if (e.ColumnIndex == 0 && this.bgvProcess.Rows[e.RowIndex].Cells[0].Value != null)
 			{
-				this.remind.Remind(this.bgvProcess.Rows[e.RowIndex].Cells[0].Value.ToString(), 11);
+				this.remind.Remind(this.bgvProcess.Rows[e.RowIndex].Cells[0].Value.ToString(), (int)RemindTypeEnum.加工名称);
 			}
 		}
 
@@ -2776,7 +2772,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				return;
 			}
 			QuoteModel quoteModel = new QuoteModel();
-			List<QuoteItem> list = new List<QuoteItem>();
+			List<QuoteItem> fabricItems = new List<QuoteItem>();
 			for (int i = 0; i < this.bgvFabric.Rows.Count - 1; i++)
 			{
 				QuoteItem quoteItem = new QuoteItem();
@@ -2809,7 +2805,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				quoteItem.DosageText = this.bgvFabric.Rows[i].Cells[6].Value.ToString();
 				quoteItem.Price = UtilityFun.StringConvertDecimal(this.bgvFabric.Rows[i].Cells[7].Value.ToString());
 				quoteItem.Moeny = UtilityFun.StringConvertDecimal(this.bgvFabric.Rows[i].Cells[8].Value.ToString());
-				list.Add(quoteItem);
+				fabricItems.Add(quoteItem);
 			}
 			QuoteMbox quoteMbox = new QuoteMbox
 			{
@@ -2818,10 +2814,9 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			if (quoteMbox.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(quoteMbox.strTempName))
 			{
 				string strTempName = quoteMbox.strTempName;
-				quoteModel.QuoteXML.面料类 = list;
+				quoteModel.QuoteXML.面料类 = fabricItems;
 				string xml = quoteModel.QuoteXML.GetXML();
-				bool flag = XMLHelper.SaveXMLTemp(QuoteItemType.面料类, strTempName, xml);
-				if (flag)
+				if (XMLHelper.SaveXMLTemp(QuoteItemType.面料类, strTempName, xml))
 				{
 					TipsForm tipsForm = new TipsForm("保存成功~", 1, 0, 0);
 					tipsForm.ShowDialog();
@@ -2845,7 +2840,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				StartPosition = FormStartPosition.CenterScreen
 			};
 			QuoteModel quoteModel = new QuoteModel();
-			List<QuoteItem> list = new List<QuoteItem>();
+			List<QuoteItem> accessoryItems = new List<QuoteItem>();
 			for (int i = 0; i < this.bgvAccessory.Rows.Count - 1; i++)
 			{
 				QuoteItem quoteItem = new QuoteItem();
@@ -2878,15 +2873,14 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				quoteItem.DosageText = this.bgvAccessory.Rows[i].Cells[6].Value.ToString();
 				quoteItem.Price = UtilityFun.StringConvertDecimal(this.bgvAccessory.Rows[i].Cells[7].Value.ToString());
 				quoteItem.Moeny = UtilityFun.StringConvertDecimal(this.bgvAccessory.Rows[i].Cells[8].Value.ToString());
-				list.Add(quoteItem);
+				accessoryItems.Add(quoteItem);
 			}
 			if (quoteMbox.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(quoteMbox.strTempName))
 			{
 				string strTempName = quoteMbox.strTempName;
-				quoteModel.QuoteXML.辅料类 = list;
+				quoteModel.QuoteXML.辅料类 = accessoryItems;
 				string xml = quoteModel.QuoteXML.GetXML();
-				bool flag = XMLHelper.SaveXMLTemp(QuoteItemType.辅料类, strTempName, xml);
-				if (flag)
+				if (XMLHelper.SaveXMLTemp(QuoteItemType.辅料类, strTempName, xml))
 				{
 					TipsForm tipsForm = new TipsForm("保存成功~", 1, 0, 0);
 					tipsForm.ShowDialog();
@@ -2905,7 +2899,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 				return;
 			}
 			QuoteModel quoteModel = new QuoteModel();
-			List<QuoteItem> list = new List<QuoteItem>();
+			List<QuoteItem> processItems = new List<QuoteItem>();
 			for (int i = 0; i < this.bgvProcess.Rows.Count - 1; i++)
 			{
 				QuoteItem quoteItem = new QuoteItem();
@@ -2916,7 +2910,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 					return;
 				}
 				quoteItem.Price = UtilityFun.StringConvertDecimal(this.bgvProcess.Rows[i].Cells[1].Value.ToString());
-				list.Add(quoteItem);
+				processItems.Add(quoteItem);
 			}
 			QuoteMbox quoteMbox = new QuoteMbox
 			{
@@ -2925,10 +2919,9 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			if (quoteMbox.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(quoteMbox.strTempName))
 			{
 				string strTempName = quoteMbox.strTempName;
-				quoteModel.QuoteXML.加工类 = list;
+				quoteModel.QuoteXML.加工类 = processItems;
 				string xml = quoteModel.QuoteXML.GetXML();
-				bool flag = XMLHelper.SaveXMLTemp(QuoteItemType.加工类, strTempName, xml);
-				if (flag)
+				if (XMLHelper.SaveXMLTemp(QuoteItemType.加工类, strTempName, xml))
 				{
 					TipsForm tipsForm = new TipsForm("保存成功~", 1, 0, 0);
 					tipsForm.ShowDialog();
@@ -2941,22 +2934,22 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 		/// folder stops here; a missing folder still opens the list dialog. On success the parsed
 		/// template is left in quoteTemp for the caller.
 		/// </summary>
-		private bool SelectTemp(QuoteItemType qty)
+		private bool SelectTemp(QuoteItemType itemType)
 		{
-			string str = "";
-			switch (qty)
+			string path = "";
+			switch (itemType)
 			{
 			case QuoteItemType.面料类:
-				str = Application.StartupPath + "\\XMLTEMP\\ML\\";
+				path = Application.StartupPath + "\\XMLTEMP\\ML\\";
 				break;
 			case QuoteItemType.辅料类:
-				str = Application.StartupPath + "\\XMLTEMP\\FL\\";
+				path = Application.StartupPath + "\\XMLTEMP\\FL\\";
 				break;
 			case QuoteItemType.加工类:
-				str = Application.StartupPath + "\\XMLTEMP\\JG\\";
+				path = Application.StartupPath + "\\XMLTEMP\\JG\\";
 				break;
 			}
-			DirectoryInfo directoryInfo = new DirectoryInfo(str);
+			DirectoryInfo directoryInfo = new DirectoryInfo(path);
 			if (directoryInfo.Exists)
 			{
 				FileInfo[] files = directoryInfo.GetFiles();
@@ -2968,12 +2961,12 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 			}
 			QuoteXMLTempList frm = new QuoteXMLTempList();
 			frm.StartPosition = FormStartPosition.CenterScreen;
-			frm.xmlType = qty;
+			frm.xmlType = itemType;
 			if (frm.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(frm.XmlTempName))
 			{
 				return false;
 			}
-			string xmltemp = XMLHelper.GetXMLTemp(qty, frm.XmlTempName);
+			string xmltemp = XMLHelper.GetXMLTemp(itemType, frm.XmlTempName);
 			if (xmltemp == "")
 			{
 				MessageBoxHelper.ShowTips("抱歉,没有找到该模板文件,请确认是否已被您删除了!\n\n若被您误删了,您需要重新保存数据即可!");
@@ -3317,7 +3310,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
 
 		private ToolStripButton tsbProcessSelectTemp;
 
-		private BLL.RemindTextBox remind;
+		private RemindTextBox remind;
 
 		/// <summary>
 		/// Null while a new quote is being entered; after a successful save it is the saved model.
