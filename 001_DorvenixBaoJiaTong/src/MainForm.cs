@@ -46,8 +46,7 @@ namespace Dorvenix.BaoJiaTong
             GetAllData();
             // The update check and login run on a background thread so loading the form does not
             // wait on the network.
-            var threadStart = new ThreadStart(UpdateAndLogin);
-            var thread = new Thread(threadStart) {IsBackground = true};
+            var thread = new Thread(new ThreadStart(UpdateAndLogin)) {IsBackground = true};
             thread.Start();
         }
 
@@ -77,7 +76,7 @@ namespace Dorvenix.BaoJiaTong
         /// <param name="clearOldColumn"></param>
         void GetColumns(bool clearOldColumn)
         {
-            var list = CustomColumnDA.GetCustomColumns();
+            var columns = CustomColumnDA.GetCustomColumns();
             if (clearOldColumn)
             {
                 // Columns 0 to 9 are the fixed designer columns, and anything after them is a
@@ -88,7 +87,7 @@ namespace Dorvenix.BaoJiaTong
                     bgvSource.Columns.Remove(bgvSource.Columns[j]);
                 }
             }
-            foreach (CustomColumnModel model in list)
+            foreach (CustomColumnModel model in columns)
             {
                 var column = new DataGridViewTextBoxColumn
                                  {
@@ -318,9 +317,9 @@ namespace Dorvenix.BaoJiaTong
         {
             // Dates are built as year-month-day with no zero padding, so month 3 gives "-3-", not
             // "-03-". The range runs from 00:00:00 on the start day to 23:59:59 on the end day.
-            string time1 = dtpTimeStart.Value.Year + "-" + dtpTimeStart.Value.Month + "-" +
+            string startTime = dtpTimeStart.Value.Year + "-" + dtpTimeStart.Value.Month + "-" +
                            dtpTimeStart.Value.Day + " 00:00:00";
-            string time2 = dtpTimeEnd.Value.Year + "-" + dtpTimeEnd.Value.Month + "-" + dtpTimeEnd.Value.Day + " 23:59:59";
+            string endTime = dtpTimeEnd.Value.Year + "-" + dtpTimeEnd.Value.Month + "-" + dtpTimeEnd.Value.Day + " 23:59:59";
             int clientId = 0;
             // Index 0 is the "all" text item, so clientId stays 0. Only other indexes are cast to
             // ClientModel.
@@ -337,7 +336,7 @@ namespace Dorvenix.BaoJiaTong
             }
             // The total is computed with the same filter before GetData. Changing the page only
             // calls GetData, so the total is not queried again until a search.
-            pageCtrl.Zongshu = QuoteDA.GetQuoteCount(keyWord, clientId, time1, time2);
+            pageCtrl.Zongshu = QuoteDA.GetQuoteCount(keyWord, clientId, startTime, endTime);
             GetData();
         }
 
@@ -345,9 +344,9 @@ namespace Dorvenix.BaoJiaTong
         {
             // This must build exactly the same client, keyword and date filter as
             // SetPageAndGetData. Otherwise the page count and the page contents disagree.
-            string time1 = dtpTimeStart.Value.Year + "-" + dtpTimeStart.Value.Month + "-" +
+            string startTime = dtpTimeStart.Value.Year + "-" + dtpTimeStart.Value.Month + "-" +
                            dtpTimeStart.Value.Day + " 00:00:00";
-            string time2 = dtpTimeEnd.Value.Year + "-" + dtpTimeEnd.Value.Month + "-" + dtpTimeEnd.Value.Day + " 23:59:59";
+            string endTime = dtpTimeEnd.Value.Year + "-" + dtpTimeEnd.Value.Month + "-" + dtpTimeEnd.Value.Day + " 23:59:59";
 
             int clientId = 0;
             if (cbClient.SelectedIndex != 0)
@@ -359,15 +358,15 @@ namespace Dorvenix.BaoJiaTong
             {
                 keyWord = Regex.Replace(keyWord, "'", "");
             }
-            var list = QuoteDA.GetAllQuotes(keyWord, clientId, pageCtrl.PageSize, pageCtrl.CurrentPageIndex, time1, time2);
+            var quotes = QuoteDA.GetAllQuotes(keyWord, clientId, pageCtrl.PageSize, pageCtrl.CurrentPageIndex, startTime, endTime);
             bgvSource.Rows.Clear();
-            if (list.Count > 0)
+            if (quotes.Count > 0)
             {
-                // Blank rows are added first, then filled in order, so row i holds list[i].
-                bgvSource.Rows.Add(list.Count);
-                for (int i = 0; i < list.Count; i++)
+                // Blank rows are added first, then filled in order, so row i holds quotes[i].
+                bgvSource.Rows.Add(quotes.Count);
+                for (int i = 0; i < quotes.Count; i++)
                 {
-                    BindRow(list[i], bgvSource.Rows[i]);
+                    BindRow(quotes[i], bgvSource.Rows[i]);
                 }
             }
             bgvSource.ClearSelection();
@@ -480,8 +479,8 @@ namespace Dorvenix.BaoJiaTong
                         }
                         try
                         {
-                            List<Model.ImgModel> list = ImgDAL.GetAllImgsByModelTypeAndModelId(RemarkObjectType.收商品, model.QID);
-                            foreach (Model.ImgModel imgModel in list)
+                            List<ImgModel> imgs = ImgDAL.GetAllImgsByModelTypeAndModelId(RemarkObjectType.收商品, model.QID);
+                            foreach (ImgModel imgModel in imgs)
                             {
                                 // An image file is removed only when its record was deleted and no
                                 // other record still has the same MD5. Records sharing content

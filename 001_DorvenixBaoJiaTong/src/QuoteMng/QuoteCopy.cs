@@ -43,14 +43,14 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             // Every date up to the end of today, written as MainForm writes its range.
             DateTime now = DateTime.Now;
             string endTime = now.Year + "-" + now.Month + "-" + now.Day + " 23:59:59";
-            List<QuoteModel> list = QuoteDA.GetAllQuotes(txtKeyword.Text.Trim(), 0, pageSize, 1, "1900-1-1 00:00:00", endTime);
+            List<QuoteModel> quotes = QuoteDA.GetAllQuotes(txtKeyword.Text.Trim(), 0, pageSize, 1, "1900-1-1 00:00:00", endTime);
             bgvSource.Rows.Clear();
-            if (list.Count > 0)
+            if (quotes.Count > 0)
             {
-                bgvSource.Rows.Add(list.Count);
-                for (int i = 0; i < list.Count; i++)
+                bgvSource.Rows.Add(quotes.Count);
+                for (int i = 0; i < quotes.Count; i++)
                 {
-                    BindRow(list[i], bgvSource.Rows[i]);
+                    BindRow(quotes[i], bgvSource.Rows[i]);
                 }
             }
             bgvSource.ClearSelection();

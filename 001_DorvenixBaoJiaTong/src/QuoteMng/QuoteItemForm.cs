@@ -81,13 +81,13 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
         /// </summary>
         void GetDic()
         {
-            List<DicModel> dl = DicInfoDA.GetAllDicByType((int)DicType.用量);
+            List<DicModel> units = DicInfoDA.GetAllDicByType((int)DicType.用量);
             // With an empty list the combo box stays unbound and has no selected value.
-            if (dl.Count > 0)
+            if (units.Count > 0)
             {
                 cbDosage.DisplayMember = "DName";
                 cbDosage.ValueMember = "Did";
-                cbDosage.DataSource = dl;
+                cbDosage.DataSource = units;
             }
         }
 
@@ -361,7 +361,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             // The amount is formatted with the configured money format, and Save reads it back
             // from this text. The saved amount is therefore the rounded figure shown, not the
             // exact product.
-            txtMoney.Text = ((decimal)tdosage * (decimal)tloss * (decimal)tprice).ToString(moneyTail);
+            txtMoney.Text = (tdosage * tloss * tprice).ToString(moneyTail);
         }
 
         private void QuoteItemForm_KeyDown(object sender, KeyEventArgs e)

@@ -74,16 +74,16 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
                 MessageBox.Show("抱歉,没有找到该模板数据文件,请确认是否已被您删除了!\n\n若被您误删了,您需要重新保存数据即可!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            List<QuoteItem> list = templateInfo.TemplateXML.itemList;
+            List<QuoteItem> items = templateInfo.TemplateXML.itemList;
             bgvFabric.Rows.Clear();
-            if (list.Count > 0)
+            if (items.Count > 0)
             {
                 // All rows are created in one call and then bound by index, so the grid order
                 // matches the saved item order.
-                bgvFabric.Rows.Add(list.Count);
-                for (int i = 0; i < list.Count; i++)
+                bgvFabric.Rows.Add(items.Count);
+                for (int i = 0; i < items.Count; i++)
                 {
-                    BindMian(list[i], bgvFabric.Rows[i]);
+                    BindMian(items[i], bgvFabric.Rows[i]);
                 }
             }
             bgvFabric.ClearSelection();
@@ -109,15 +109,15 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             info.TRemark = txtRemark.Text.Trim();
             info.TTime = DateTime.Now;
             info.TType = (int)type;
-            List<QuoteItem> list = new List<QuoteItem>();
+            List<QuoteItem> items = new List<QuoteItem>();
             // Items are collected in the grid's current row order, so moving rows up or down
             // changes the order they are saved in.
             for (int i = 0; i < bgvFabric.Rows.Count; i++)
             {
                 var item = bgvFabric.Rows[i].Tag as QuoteItem;
-                list.Add(item);
+                items.Add(item);
             }
-            info.TemplateXML.itemList = list;
+            info.TemplateXML.itemList = items;
             if (templateInfo == null)
             {
                 if (TemplateDA.AddTemplate(info))
@@ -360,10 +360,9 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             int index = myGrid.CurrentRow.Index;
             if (index < myGrid.Rows.Count - 1)
             {
-                object CurrentR = myGrid.CurrentRow;
+                DataGridViewRow currentRow = myGrid.CurrentRow;
                 myGrid.Rows.Remove(myGrid.CurrentRow);
-                DataGridViewRow MyCurrentR = ((DataGridViewRow)(CurrentR));
-                myGrid.Rows.Insert(index + 1, MyCurrentR);
+                myGrid.Rows.Insert(index + 1, currentRow);
                 myGrid.ClearSelection();
                 myGrid.Rows[index + 1].Selected = true;
             }
@@ -381,10 +380,9 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             if (index > 0)
             {
 
-                object CurrentR = myGrid.CurrentRow;
+                DataGridViewRow currentRow = myGrid.CurrentRow;
                 myGrid.Rows.Remove(myGrid.CurrentRow);
-                DataGridViewRow MyCurrentR = ((DataGridViewRow)(CurrentR));
-                myGrid.Rows.Insert(index - 1, MyCurrentR);
+                myGrid.Rows.Insert(index - 1, currentRow);
                 myGrid.ClearSelection();
                 myGrid.Rows[index - 1].Selected = true;
             }
@@ -424,12 +422,11 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             int index = myGrid.CurrentRow.Index;
             if (index < myGrid.Rows.Count - 1)
             {
-                object CurrentR = myGrid.CurrentRow;
+                DataGridViewRow currentRow = myGrid.CurrentRow;
                 myGrid.Rows.Remove(myGrid.CurrentRow);
-                DataGridViewRow MyCurrentR = ((DataGridViewRow)(CurrentR));
                 // After removal, Rows.Count is the old last position, so inserting there puts the
                 // row at the bottom.
-                myGrid.Rows.Insert(myGrid.Rows.Count, MyCurrentR);
+                myGrid.Rows.Insert(myGrid.Rows.Count, currentRow);
                 myGrid.ClearSelection();
                 myGrid.Rows[myGrid.Rows.Count - 1].Selected = true;
             }
@@ -450,10 +447,9 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             int index = myGrid.CurrentRow.Index;
             if (index > 0)
             {
-                object CurrentR = myGrid.CurrentRow;
+                DataGridViewRow currentRow = myGrid.CurrentRow;
                 myGrid.Rows.Remove(myGrid.CurrentRow);
-                DataGridViewRow MyCurrentR = ((DataGridViewRow)(CurrentR));
-                myGrid.Rows.Insert(0, MyCurrentR);
+                myGrid.Rows.Insert(0, currentRow);
                 myGrid.ClearSelection();
                 myGrid.Rows[0].Selected = true;
             }

@@ -111,8 +111,7 @@ namespace Dorvenix.BaoJiaTong.SystemMng
                 // The button is disabled so a second export cannot start while the worker thread
                 // runs. The background flag lets the process exit without waiting for that thread.
                 this.btnExport.Enabled = false;
-                ThreadStart threadStart = new ThreadStart(StartExport);
-                Thread thread = new Thread(threadStart); thread.IsBackground = true;
+                Thread thread = new Thread(new ThreadStart(StartExport)); thread.IsBackground = true;
                 thread.Start();
             }
             catch (Exception ex)

@@ -47,9 +47,9 @@ namespace Dorvenix.BaoJiaTong.SystemMng
         /// </summary>
         private void GetUnits()
         {
-            List<DicModel> list = DicInfoDA.GetAllDicByType((int)DicType.用量);
+            List<DicModel> units = DicInfoDA.GetAllDicByType((int)DicType.用量);
             lstUnit.Items.Clear();
-            foreach (DicModel model in list)
+            foreach (DicModel model in units)
             {
                 lstUnit.Items.Add(model);
             }
