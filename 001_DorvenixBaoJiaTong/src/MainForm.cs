@@ -458,7 +458,7 @@ namespace Dorvenix.BaoJiaTong
                     // Remarks and custom values are deleted before the quote record. A false
                     // result from DeleteQuoteByQID shows a retry message and skips file and image
                     // cleanup.
-                    RemarkDA.DeleteRemarkByObjectTypeAndObjectId(RemarkObjectType.收商品, model.QID);
+                    RemarkDA.DeleteRemarkByObjectTypeAndObjectId((int)RemarkType.报价, model.QID);
                     CustomValueDA.DeleteCustomValueByQID(model.QID);
                     if (QuoteDA.DeleteQuoteByQID(model.QID))
                     {
@@ -479,7 +479,7 @@ namespace Dorvenix.BaoJiaTong
                         }
                         try
                         {
-                            List<ImgModel> imgs = ImgDAL.GetAllImgsByModelTypeAndModelId(RemarkObjectType.收商品, model.QID);
+                            List<ImgModel> imgs = ImgDAL.GetAllImgsByModelTypeAndModelId((int)ModelType.报价, model.QID);
                             foreach (ImgModel imgModel in imgs)
                             {
                                 // An image file is removed only when its record was deleted and no

@@ -144,7 +144,7 @@ namespace BaoJiaTong.Tests
             int qid = AddQuote("删", 1, DateTime.Now);
             var quote = QuoteDA.GetQuoteByQID(qid);
             XMLHelper.SaveXML(quote.QTime, qid, "<Quote/>");
-            RemarkDA.AddRemark(new RemarkModel { RName = "备忘", Rremark = "", RobjectId = qid, RobjectType = RemarkObjectType.收商品, Rtime = DateTime.Now, RUName = "" });
+            RemarkDA.AddRemark(new RemarkModel { RName = "备忘", Rremark = "", RobjectId = qid, RobjectType = (int)RemarkType.报价, Rtime = DateTime.Now, RUName = "" });
             CustomValueDA.AddCustomValue(new CustomValueModel { CValue = "红", QID = qid, CCID = 1 });
             string path = @"\Img\test" + Guid.NewGuid().ToString("N");
             var own = new ImgModel { IMd5 = "own", IModelId = qid, IModelType = 10000, IName = "a.png", IOrgName = "a.png", IPath = path, ITime = DateTime.Now };

@@ -125,29 +125,4 @@ namespace Dorvenix.BaoJiaTong.CodeHelper {
         
         辅料位置 = 13,
     }
-    
-    /// <summary>
-    /// Autocomplete lists (GT_Remind.mtype) of the item window; the values are the ones AddQuote
-    /// passes for the same lists of its grids, and RemindTypeEnum's.
-    /// </summary>
-    public enum TextBoxType {
-        
-        面料名称 = 5,
-        
-        辅料名称 = 6,
-        
-        面料供应商 = 7,
-        
-        辅料供应商 = 8,
-        
-        面料规格 = 9,
-        
-        辅料规格 = 10,
-        
-        加工项目 = 11,
-        
-        面料使用位置 = 12,
-        
-        辅料使用位置 = 13,
-    }
 }

@@ -41,7 +41,7 @@ namespace Dorvenix.BaoJiaTong.Controls
         {
             // Units come from dictionary type 1. DisplayMember and ValueMember are set before
             // DataSource so the binding uses them; an empty list leaves the box empty.
-            List<DicModel> unitList = DicInfoDA.GetAllDicByType((int)DicType.用量);
+            List<DicModel> unitList = DicInfoDA.GetAllDicByType((int)DicEnumnType.用量单位);
 
             if (unitList.Count > 0)
             {

@@ -43,23 +43,23 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
         {
             if (type == QuoteItemType.面料类)
             {
-                remind.InitAutoCompleteCustomSource(txtName, (byte)TextBoxType.面料名称);
-                remind.InitAutoCompleteCustomSource(txtSupplier, (byte)TextBoxType.面料供应商);
-                remind.InitAutoCompleteCustomSource(txtGuiGe, (byte)TextBoxType.面料规格);
-                remind.InitAutoCompleteCustomSource(txtLocation, (byte)TextBoxType.面料使用位置);
+                remind.InitAutoCompleteCustomSource(txtName, (int)RemindTypeEnum.面料名称);
+                remind.InitAutoCompleteCustomSource(txtSupplier, (int)RemindTypeEnum.面料供应商);
+                remind.InitAutoCompleteCustomSource(txtGuiGe, (int)RemindTypeEnum.面料规格);
+                remind.InitAutoCompleteCustomSource(txtLocation, (int)RemindTypeEnum.面料位置);
                 return;
             }
             if (type == QuoteItemType.辅料类)
             {
-                remind.InitAutoCompleteCustomSource(txtName, (byte)TextBoxType.辅料名称);
-                remind.InitAutoCompleteCustomSource(txtSupplier, (byte)TextBoxType.辅料供应商);
-                remind.InitAutoCompleteCustomSource(txtGuiGe, (byte)TextBoxType.辅料规格);
-                remind.InitAutoCompleteCustomSource(txtLocation, (byte)TextBoxType.辅料使用位置);
+                remind.InitAutoCompleteCustomSource(txtName, (int)RemindTypeEnum.辅料名称);
+                remind.InitAutoCompleteCustomSource(txtSupplier, (int)RemindTypeEnum.辅料供应商);
+                remind.InitAutoCompleteCustomSource(txtGuiGe, (int)RemindTypeEnum.辅料规格);
+                remind.InitAutoCompleteCustomSource(txtLocation, (int)RemindTypeEnum.辅料位置);
                 return;
             }
             if (type == QuoteItemType.加工类)
             {
-                remind.InitAutoCompleteCustomSource(txtName, (byte)TextBoxType.加工项目);
+                remind.InitAutoCompleteCustomSource(txtName, (int)RemindTypeEnum.加工名称);
                 return;
             }
         }
@@ -81,7 +81,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
         /// </summary>
         void GetDic()
         {
-            List<DicModel> units = DicInfoDA.GetAllDicByType((int)DicType.用量);
+            List<DicModel> units = DicInfoDA.GetAllDicByType((int)DicEnumnType.用量单位);
             // With an empty list the combo box stays unbound and has no selected value.
             if (units.Count > 0)
             {
@@ -120,25 +120,25 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
             //记忆文本框内容
             if (type == QuoteItemType.面料类)
             {
-                remind.Remind(txtName.Text.Trim(), (byte)TextBoxType.面料名称);
-                remind.Remind(txtSupplier.Text.Trim(), (byte)TextBoxType.面料供应商);
-                remind.Remind(txtGuiGe.Text.Trim(), (byte)TextBoxType.面料规格);
-                remind.Remind(txtLocation.Text.Trim(), (byte)TextBoxType.面料使用位置);
+                remind.Remind(txtName.Text.Trim(), (int)RemindTypeEnum.面料名称);
+                remind.Remind(txtSupplier.Text.Trim(), (int)RemindTypeEnum.面料供应商);
+                remind.Remind(txtGuiGe.Text.Trim(), (int)RemindTypeEnum.面料规格);
+                remind.Remind(txtLocation.Text.Trim(), (int)RemindTypeEnum.面料位置);
                 // Reloads the suggestion lists so the entries just remembered are offered straight
                 // away. Cost-total lines remember nothing.
                 this.InitTextBoxRemind();
             }
             else if (type == QuoteItemType.辅料类)
             {
-                remind.Remind(txtName.Text.Trim(), (byte)TextBoxType.辅料名称);
-                remind.Remind(txtSupplier.Text.Trim(), (byte)TextBoxType.辅料供应商);
-                remind.Remind(txtGuiGe.Text.Trim(), (byte)TextBoxType.辅料规格);
-                remind.Remind(txtLocation.Text.Trim(), (byte)TextBoxType.辅料使用位置);
+                remind.Remind(txtName.Text.Trim(), (int)RemindTypeEnum.辅料名称);
+                remind.Remind(txtSupplier.Text.Trim(), (int)RemindTypeEnum.辅料供应商);
+                remind.Remind(txtGuiGe.Text.Trim(), (int)RemindTypeEnum.辅料规格);
+                remind.Remind(txtLocation.Text.Trim(), (int)RemindTypeEnum.辅料位置);
                 this.InitTextBoxRemind();
             }
             else if (type == QuoteItemType.加工类)
             {
-                remind.Remind(txtName.Text.Trim(), (byte)TextBoxType.加工项目);
+                remind.Remind(txtName.Text.Trim(), (int)RemindTypeEnum.加工名称);
                 this.InitTextBoxRemind();
             }
 

@@ -47,7 +47,7 @@ namespace Dorvenix.BaoJiaTong.SystemMng
         /// </summary>
         private void GetUnits()
         {
-            List<DicModel> units = DicInfoDA.GetAllDicByType((int)DicType.用量);
+            List<DicModel> units = DicInfoDA.GetAllDicByType((int)DicEnumnType.用量单位);
             lstUnit.Items.Clear();
             foreach (DicModel model in units)
             {
@@ -73,7 +73,7 @@ namespace Dorvenix.BaoJiaTong.SystemMng
             }
             // 新单位排在最后
             DicModel model = new DicModel();
-            model.DType = (int)DicType.用量;
+            model.DType = (int)DicEnumnType.用量单位;
             model.DName = txtUnit.Text.Trim();
             model.DOrder = DicInfoDA.GetMaxID() + 1;
             model.DRemark = "";
