@@ -229,7 +229,7 @@ namespace BaoJiaTong.Tests
                 Grid.CurrentCell = Grid.Rows[0].Cells[0];
             }
 
-            Assert.Equal(1, CustomValueDA.GetCustomValueByCCID(1));
+            Assert.Equal(1, CustomValueDA.GetCustomValueCountByCCID(1));
             Assert.Equal("蓝", CustomValueDA.GetCustomValueByCCIDAndQID(1, qid).CValue);
             form.Dispose();
             Open();
@@ -259,8 +259,8 @@ namespace BaoJiaTong.Tests
 
             WithDialogs(() => Call(dlg, "tsbDelete_Click"));
             Assert.Equal("面料", CustomColumnDA.GetCustomColumns().Single().CName);
-            Assert.Equal(0, CustomValueDA.GetCustomValueByCCID(1));
-            Assert.Equal(2, CustomValueDA.GetCustomValueByCCID(2));
+            Assert.Equal(0, CustomValueDA.GetCustomValueCountByCCID(1));
+            Assert.Equal(2, CustomValueDA.GetCustomValueCountByCCID(2));
         }
 
         [Fact]

@@ -96,7 +96,7 @@ namespace Dorvenix.BaoJiaTong.DAL
         /// Counts the rows for this CCID rather than fetching them, so the result is a row count
         /// and never a model.
         /// </summary>
-        public static int GetCustomValueByCCID(int CCID)
+        public static int GetCustomValueCountByCCID(int CCID)
         {
             string safeSql = @" SELECT count(*) FROM GT_CustomValues WHERE CCID=@CCID ";
             OleDbParameter parm = new OleDbParameter("@CCID", OleDbType.Integer, 4);

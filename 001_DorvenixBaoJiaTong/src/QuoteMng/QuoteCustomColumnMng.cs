@@ -138,7 +138,7 @@ namespace Dorvenix.BaoJiaTong.QuoteMng
                 MessageBox.Show("请选择您要删除的列", "删除提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            int count = CustomValueDA.GetCustomValueByCCID(model.CID);
+            int count = CustomValueDA.GetCustomValueCountByCCID(model.CID);
             if (MessageBox.Show("您确定要删除列“" + model.CName + "”吗？\n\n该列已有" + count + "条数据，删除后将一并删除！\n\n您确定继续吗？",
                                 "删除提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                 MessageBoxDefaultButton.Button2) != DialogResult.Yes)
