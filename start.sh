@@ -14,7 +14,7 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/$PORT) 2>/dev/null; then
   mono stubs/QuoteServer/bin/Debug/net48/QuoteServer.exe $PORT stubs/QuoteServer/upgrade >> "$ROOT/quoteserver.log" 2>&1 &
   sleep 1
 fi
-cd 001_DorvenixBaoJiaTong/bin/Debug/net48
+cd Dorvenix.BaoJiaTong/bin/Debug/net48
 export MONO_IOMAP=all http_proxy=http://127.0.0.1:$PORT/
 if [ -z "$DISPLAY" ]; then
   exec xvfb-run -a -s "-screen 0 1280x900x24" mono BaoJiaTong.exe "$@"

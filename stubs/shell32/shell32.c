@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Windows shell (shell32.dll), built as libshell32.so next to the program on
- * non-Windows builds (see 001_DorvenixBaoJiaTong/BaoJiaTong.csproj). Mono finds it for
+ * non-Windows builds (see Dorvenix.BaoJiaTong/BaoJiaTong.csproj). Mono finds it for
  * [DllImport("shell32.dll")] in CodeHelper/Shell32.cs.
  *
  * SHGetFileInfo does the shell's part here: it hands back a blank 32x32 icon made through
