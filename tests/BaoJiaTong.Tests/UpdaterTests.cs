@@ -83,8 +83,15 @@ namespace BaoJiaTong.Tests
             timer.Start();
             using (var form = new MainForm())
             {
-                // UpdateAndLogin: what MainForm_Load's background thread runs.
-                typeof(MainForm).GetMethod("UpdateAndLogin", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                // UpdateAndLogin runs as MainForm_Load runs it: the form's window exists, so an upgrade
+                // window is invoked onto this thread, and it runs on a background thread while this
+                // thread keeps handling messages (the timer above) until that thread ends.
+                var handle = form.Handle;
+                var updateAndLogin = typeof(MainForm).GetMethod("UpdateAndLogin", BindingFlags.NonPublic | BindingFlags.Instance);
+                var thread = new System.Threading.Thread(() => updateAndLogin.Invoke(form, null)) { IsBackground = true };
+                thread.Start();
+                while (!thread.Join(10))
+                    Application.DoEvents();
             }
             timer.Dispose();
 
